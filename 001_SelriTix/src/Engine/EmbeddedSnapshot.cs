@@ -1,0 +1,20 @@
+using Newtonsoft.Json;
+using JObj = Newtonsoft.Json.Linq.JObject;
+
+namespace SelriTix.Engine
+{
+	[JsonObject]
+	[ValueClass]
+	[LayoutFor("SelriTix.Engine.EmbeddedSnapshotDef")]
+	public class EmbeddedSnapshot : AbstractStructure, IEmbeddedSnapshot 
+		{
+
+		    /// <summary>
+		    /// No properties are declared; any data is carried in the AbstractStructure bag.
+		    /// </summary>
+		    public EmbeddedSnapshot() {
+		        
+		    }
+		   
+		}
+}

@@ -1,0 +1,14 @@
+using Newtonsoft.Json;
+
+namespace SelriTix.Engine
+{
+    /// <summary>
+    /// Path separator reported by the server.
+    /// </summary>
+    [ValueClass]
+    public interface INxSystemProperties
+    {
+        [JsonProperty("qPathSeparator")]
+        string PathSeparator { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+using Newtonsoft.Json;
+using SelriTix.Engine.Communication.Message;
+using SelriTix.Engine.GenericObject;
+
+namespace SelriTix.Engine
+{
+    /// <summary>
+    /// Error payload reused by layouts such as dimension info and trendlines.
+    /// </summary>
+    [JsonObject]
+    [ValueClass]
+    public interface INxValidationError : IAbstractStructure
+    {
+        /// <summary>
+        /// An error code.
+        /// </summary>
+        [JsonProperty("qErrorCode")]
+        int ErrorCode { get; set; }
+
+        /// <summary>
+        /// Additional information about the error.
+        /// </summary>
+        [JsonProperty("qContext")]
+        string Context { get; set; }
+
+        /// <summary>
+        /// Additional and more detailed information about the error.
+        /// </summary>
+        [JsonProperty("qExtendedMessage")]
+        string ExtendedMessage { get; set; }
+    }
+}

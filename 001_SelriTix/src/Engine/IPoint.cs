@@ -1,0 +1,20 @@
+using Newtonsoft.Json;
+using SelriTix.Engine.Communication.Message;
+using SelriTix.Engine.GenericObject;
+using SelriTix.Engine.ObjectMetaData;
+
+namespace SelriTix.Engine
+{
+    /// <summary>
+    /// Integer point; the JSON keys are "qx" and "qy".
+    /// </summary>
+    [ValueClass]
+    public interface IPoint
+    {
+        [JsonProperty("qx")]
+        int x { get; set; }
+
+        [JsonProperty("qy")]
+        int y { get; set; }
+    }
+}

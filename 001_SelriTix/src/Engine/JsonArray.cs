@@ -1,0 +1,14 @@
+namespace SelriTix.Engine
+{
+    using Newtonsoft.Json;
+    using SelriTix;
+    
+    /// <summary>
+    /// Declares no members. All content lives in the AbstractStructure base.
+    /// </summary>
+    [JsonObject]
+    [ValueClass]
+    public class JsonArray : AbstractStructure, IJsonArray
+    {
+    }
+}

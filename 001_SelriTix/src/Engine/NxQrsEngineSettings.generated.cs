@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace SelriTix.Engine {
+	/// <summary>
+	/// Garvovex Engine Settings
+	/// </summary>
+	///
+	[JsonObject]
+	[ValueClass]
+	public class NxQrsEngineSettings
+	: AbstractStructure, INxQrsEngineSettings {
+	}
+}

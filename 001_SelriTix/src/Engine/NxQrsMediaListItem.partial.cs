@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace SelriTix.Engine {
+	/// <summary>
+	/// Media library entry
+	/// </summary>
+	///
+	public partial interface INxQrsMediaListItem : IAbstractStructure {
+	}
+}

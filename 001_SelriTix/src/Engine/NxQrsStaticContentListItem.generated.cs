@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace SelriTix.Engine {
+	/// <summary>
+	/// Static content library entry
+	/// </summary>
+	///
+	[JsonObject]
+	[ValueClass]
+	public class NxQrsStaticContentListItem
+	: AbstractStructure, INxQrsStaticContentListItem {
+	}
+}

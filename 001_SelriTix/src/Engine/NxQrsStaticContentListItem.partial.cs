@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace SelriTix.Engine {
+	/// <summary>
+	/// Static content library entry
+	/// </summary>
+	///
+	public partial interface INxQrsStaticContentListItem : IAbstractStructure {
+	}
+}

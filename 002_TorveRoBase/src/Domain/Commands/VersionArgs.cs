@@ -1,0 +1,5 @@
+namespace TorveRo.Base.Domain.Commands;
+
+public class VersionArgs : Arguments
+{
+}
