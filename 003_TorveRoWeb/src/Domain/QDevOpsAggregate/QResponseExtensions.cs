@@ -33,7 +33,7 @@ namespace TorveRo.Web.Domain.QDevOpsAggregate
         {
             // Each failed result's message is split into separate problems.
             var problems = response.Results?.Where(i => !i.Succces)
-                                            .SelectMany(i => i.Return.LastErrorMessage.Split("/n"));
+                                            .SelectMany(i => i.Return.LastErrorMessage.Split("\n"));
 
             // A null result list gives one generic problem instead of an empty set.
             return problems is null ? RequestProblems.Create("Error when trying to get all problems") : RequestProblems.Create(problems);

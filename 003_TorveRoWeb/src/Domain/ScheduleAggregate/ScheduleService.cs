@@ -52,7 +52,7 @@ namespace TorveRo.Web.Domain.ScheduleAggregate
             // StartDate is sent in round-trip "O" format so date, time and offset survive the text
             // form. It is assumed to be set once validation passes.
             var command = QCommand.Create("schedule",
-                                        parameters: new QParameter("Name", input.Name),
+                                        null, new QParameter("Name", input.Name),
                                                     new QParameter("Description", input.Description),
                                                     new QParameter("StartDate", input.StartDate.Value.ToString("O")),
                                                     new QParameter("CronExpression", input.CronExpression),
@@ -79,7 +79,7 @@ namespace TorveRo.Web.Domain.ScheduleAggregate
         public async Task<Result> DeleteSchedule(string id)
         {
             var command = QCommand.Create("schedulem",
-                                          parameters: new QParameter("Action", "delete"),
+                                          null, new QParameter("Action", "delete"),
                                                       new QParameter("ScheduleId", id)).Value;
 
             var response = await _facade.ExecuteCommand(command);

@@ -12,5 +12,5 @@ public class MailConfigModel
     public int? QtdPerMinute { get; set; }
     public ConfigMailArgs.AuthMethodEnum AuthenticationMethod { get; set; } = ConfigMailArgs.AuthMethodEnum.Login;
     public int? Port { get; set; } = 587;
-    public ConfigMailArgs.SecurityTypeEnum? SecurityType { get; set; } = ConfigMailArgs.SecurityTypeEnum.Starttls;
+    public ConfigMailArgs.SecurityTypeEnum? SecurityType { get; set; } = ConfigMailArgs.SecurityTypeEnum.StartTLS;
 }

@@ -75,7 +75,7 @@ public class SchedulesController : ApiControllerBase
             return CustomResponse(response);
         }
 
-        return CustomResponse(GetOneScheduleResponse.Create(response));
+        return CustomResponse(GetOneScheduleResponse.Create(response.Value));
     }
 
     [HttpGet("{id:guid}/command-line/parsed")]

@@ -1,0 +1,7 @@
+namespace TorveRo.Web.Domain.CommandLineAggregate
+{
+    public interface ICommandLineParser
+    {
+        IEnumerable<CommandObject> Parse(string commandLine);
+    }
+}

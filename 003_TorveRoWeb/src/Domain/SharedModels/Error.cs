@@ -1,0 +1,3 @@
+namespace TorveRo.Web.Domain.SharedModels;
+
+public record Error(string Message);
