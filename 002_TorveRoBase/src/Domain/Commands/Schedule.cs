@@ -1,4 +1,5 @@
 using FluentValidation;
+using TorveRo.Base.Domain.Plugins;
 using FluentValidation.Results;
 
 namespace TorveRo.Base.Domain.Commands;

@@ -1,4 +1,5 @@
 using MimeKit;
+using MimeKit.Utils;
 using TorveRo.Base.Domain.Plugins;
 using TorveRo.Base.Infra.Helpers.EmailUtils;
 using TorveRo.Base.Tasking;

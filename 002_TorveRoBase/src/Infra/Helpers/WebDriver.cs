@@ -80,7 +80,7 @@ namespace TorveRo.Base.Infra.Helpers
                 try
                 {
                     drive_manager = new WebDriverManager.DriverManager();
-                    driverPath = drive_manager.SetUpDriver(new WebDriverManager.DriverConfigs.Impl.ChromeConfig(), chromeVersion, WebDriverManager.Helpers.Architecture.Arm64);
+                    driverPath = drive_manager.SetUpDriver(new WebDriverManager.DriverConfigs.Impl.ChromeConfig(), chromeVersion, WebDriverManager.Helpers.Architecture.Auto);
                     runtime.Log.Info("ChromeDrive updated for " + chromeVersion);
                     canExecute = false;
                 }

@@ -1,0 +1,6 @@
+namespace TorveRo.Base.DependencyInjection;
+
+public interface IServiceCollectionTorveRoConfigurator
+{
+    void UseTorveRoMonitor();
+}

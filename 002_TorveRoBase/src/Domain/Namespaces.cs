@@ -1,0 +1,3 @@
+// Namespaces that files import but that hold no type.
+namespace TorveRo.Base.Setup { }
+namespace TorveRo.Base.Domain.Servers { }
