@@ -17,12 +17,14 @@ builder.Services.AddScoped<IQDevOpsFacade, QDevOpsFacade>();
 builder.Services.AddScoped<IScheduleService, ScheduleService>();
 builder.Services.AddScoped<ICommandLineParser, CommandLineParser>();
 
-builder.Services.AddControllers()
+// The models' plain string properties are optional: their own validators say what is required.
+builder.Services.AddControllers(o => o.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true)
     .AddJsonOptions(o => o.JsonSerializerOptions.Converters.Add(new JsonStringEnumConverter()));
 builder.Services.AddApiVersioning(o =>
     {
         o.DefaultApiVersion = new ApiVersion(2, 0);
         o.ReportApiVersions = true;
+        o.ApiVersionReader = new UrlSegmentApiVersionReader();
     })
     .AddMvc();
 
