@@ -92,6 +92,8 @@ public sealed class EngineState
 
     private readonly Dictionary<string, StubApp> _apps = new(StringComparer.OrdinalIgnoreCase);
     private readonly Dictionary<(string, string), DocSession> _sessions = new();
+    private readonly Dictionary<string, DocSession> _latest = new(StringComparer.OrdinalIgnoreCase);
+    private int _anonymous;
 
     /// <summary>Every engine call runs under this lock, so state is changed by one call at a time.</summary>
     public object Gate { get; } = new();
@@ -149,13 +151,19 @@ public sealed class EngineState
         lock (Gate) File.WriteAllText(app.FilePath, JsonSerializer.Serialize(app, Json));
     }
 
+    /// <summary>
+    /// Joins (or starts) the session of a user on an app. Connections with the same non-empty
+    /// identity share one session; without identity each connection has its own.
+    /// </summary>
     public DocSession OpenSession(StubApp app, string identity)
     {
         lock (Gate)
         {
-            if (!_sessions.TryGetValue((app.Id, identity), out var s))
-                _sessions[(app.Id, identity)] = s = new DocSession { App = app, Identity = identity };
+            var key = identity.Length > 0 ? identity : "#" + (++_anonymous);
+            if (!_sessions.TryGetValue((app.Id, key), out var s))
+                _sessions[(app.Id, key)] = s = new DocSession { App = app, Identity = key };
             s.Users++;
+            _latest[app.Id] = s;
             return s;
         }
     }
@@ -163,13 +171,19 @@ public sealed class EngineState
     public void ReleaseSession(DocSession s)
     {
         lock (Gate)
-            if (--s.Users <= 0) _sessions.Remove((s.App.Id, s.Identity));
+        {
+            if (--s.Users > 0) return;
+            _sessions.Remove((s.App.Id, s.Identity));
+            if (_latest.TryGetValue(s.App.Id, out var l) && l == s) _latest.Remove(s.App.Id);
+        }
     }
 
-    /// <summary>The live session of a user on an app (e.g. for a page that shows an object).</summary>
+    /// <summary>The live session of a user on an app (e.g. for a page that shows an object); without
+    /// identity the session last opened on the app.</summary>
     public DocSession? FindSession(string appId, string identity = "")
     {
-        lock (Gate) return _sessions.TryGetValue((appId, identity), out var s) ? s : null;
+        lock (Gate)
+            return identity.Length > 0 ? _sessions.GetValueOrDefault((appId, identity)) : _latest.GetValueOrDefault(appId);
     }
 
     public static string Text(JsonNode? value) => value?.ToString() ?? "";
