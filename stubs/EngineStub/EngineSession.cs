@@ -110,7 +110,11 @@ public sealed class EngineSession : IDisposable
             var call = new Call { Session = this, Target = target, Method = method, Params = req["params"] };
             JsonNode? result;
             lock (State.Gate) result = fn(call);
-            var resp = new JsonObject { ["jsonrpc"] = "2.0", ["id"] = id, ["result"] = result ?? new JsonObject() };
+            result ??= new JsonObject();
+            if (req["delta"] is JsonValue dv && dv.TryGetValue<bool>(out var delta) && delta && result is JsonObject r)
+                foreach (var key in r.Select(p => p.Key).ToList()) // delta mode: each value as a JSON patch that replaces the whole
+                    r[key] = new JsonArray(new JsonObject { ["op"] = "add", ["path"] = "/", ["value"] = r[key]?.DeepClone() });
+            var resp = new JsonObject { ["jsonrpc"] = "2.0", ["id"] = id, ["result"] = result };
             if (call.Changes.Count > 0) resp["change"] = new JsonArray(call.Changes.Distinct().Select(c => (JsonNode?)c).ToArray());
             if (call.Closes.Count > 0) resp["close"] = new JsonArray(call.Closes.Distinct().Select(c => (JsonNode?)c).ToArray());
             return resp.ToJsonString();

@@ -15,6 +15,8 @@ public sealed class StubApp
     public string Title { get; set; } = "";
     public string? LastReloadTime { get; set; }
     public string Script { get; set; } = "";
+    /// <summary>The name of the one data table (the label of the script's LOAD).</summary>
+    public string TableName { get; set; } = "Data";
     /// <summary>The one data table: field names and rows of values (strings or numbers).</summary>
     public List<string> Fields { get; set; } = new();
     public List<List<JsonNode?>> Rows { get; set; } = new();
@@ -201,7 +203,7 @@ public sealed class EngineState
     /// </summary>
     public static string? Reload(StubApp app, DocSession session)
     {
-        var fields = app.Fields; var rows = app.Rows;
+        var fields = app.Fields; var rows = app.Rows; var table = app.TableName;
         var vars = new Dictionary<string, string>(app.Variables);
         var script = Regex.Replace(app.Script, @"//[^\n]*|/\*.*?\*/", "", RegexOptions.Singleline);
         foreach (var raw in SplitStatements(script))
@@ -209,10 +211,11 @@ public sealed class EngineState
             var st = raw.Trim();
             if (st.Length == 0 || st.StartsWith("REM ", StringComparison.OrdinalIgnoreCase)) continue;
             Match m;
-            if ((m = Regex.Match(st, @"^(?:[\w ]+:\s*)?LOAD\s+\*\s+INLINE\s*\[(.*)\]$", RegexOptions.Singleline | RegexOptions.IgnoreCase)).Success)
+            if ((m = Regex.Match(st, @"^(?:([\w ]+):\s*)?LOAD\s+\*\s+INLINE\s*\[(.*)\]$", RegexOptions.Singleline | RegexOptions.IgnoreCase)).Success)
             {
-                var lines = m.Groups[1].Value.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0).ToList();
+                var lines = m.Groups[2].Value.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0).ToList();
                 if (lines.Count == 0) return "LOAD INLINE without header";
+                if (m.Groups[1].Success) table = m.Groups[1].Value.Trim();
                 fields = lines[0].Split(',').Select(f => f.Trim()).ToList();
                 rows = lines.Skip(1).Select(l => l.Split(',').Select(c => c.Trim()).Select(c =>
                     double.TryParse(c, NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? JsonValue.Create(d) : (JsonNode?)JsonValue.Create(c)).ToList()).ToList();
@@ -230,7 +233,7 @@ public sealed class EngineState
             }
             else return "Unknown statement: " + st;
         }
-        app.Fields = fields; app.Rows = rows; app.Variables = vars;
+        app.Fields = fields; app.Rows = rows; app.Variables = vars; app.TableName = table;
         app.LastReloadTime = Now();
         return null;
     }

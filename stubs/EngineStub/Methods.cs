@@ -63,6 +63,13 @@ public static class Methods
         ["Doc.GetVariableByName"] = c => c.Session.Return("GenericVariable", VariableName(c, c.Required(0, "qName")), "variable"),
         ["Doc.GetVariableById"] = c => c.Session.Return("GenericVariable", VariableName(c, c.Required(0, "qId")), "variable"),
         ["Doc.CreateSessionVariable"] = c => CreateSessionVariable(c, c.Arg(0, "qProp") as JsonObject),
+        ["Doc.GetTablesAndKeys"] = c => TablesAndKeys(c.App),
+        ["Doc.CreateDimension"] = c => CreateMaster(c, c.App.Dimensions, "GenericDimension", "dimension"),
+        ["Doc.CreateMeasure"] = c => CreateMaster(c, c.App.Measures, "GenericMeasure", "measure"),
+        ["Doc.CreateBookmark"] = c => CreateBookmark(c, c.Arg(0, "qProp") as JsonObject),
+        ["Doc.DestroyDimension"] = c => Destroy(c, c.App.Dimensions, d => d.Id, "GenericDimension"),
+        ["Doc.DestroyMeasure"] = c => Destroy(c, c.App.Measures, d => d.Id, "GenericMeasure"),
+        ["Doc.DestroyBookmark"] = c => Destroy(c, c.App.Bookmarks, b => b.Id, "GenericBookmark"),
 
         // Field
         ["Field.SelectValues"] = c => Select(c, SelectValues(c), c.Bool(1, "qToggleMode")),
@@ -218,6 +225,56 @@ public static class Methods
         c.App.Objects.Remove(obj);
         c.Closes.AddRange(c.Session.Drop("GenericObject", id));
         return new JsonObject { ["qSuccess"] = true };
+    }
+
+    private static JsonObject TablesAndKeys(StubApp a) => new()
+    {
+        ["qtr"] = new JsonArray(new JsonObject
+        {
+            ["qName"] = a.TableName, ["qNoOfRows"] = a.Rows.Count,
+            ["qFields"] = new JsonArray(a.Fields.Select(f => (JsonNode?)new JsonObject
+            { ["qName"] = f, ["qnRows"] = a.Rows.Count, ["qnTotalDistinctValues"] = Values(a, f).Count() }).ToArray())
+        }),
+        ["qk"] = new JsonArray()
+    };
+
+    /// <summary>A master dimension (qDim.qFieldDefs[0]) or measure (qMeasure.qDef) from its properties.</summary>
+    private static JsonObject CreateMaster(Call c, List<StubMasterItem> items, string handleType, string type)
+    {
+        var prop = c.Arg(0, "qProp") as JsonObject ?? throw new EngineException(-32602, "Invalid params", "qProp");
+        var id = prop["qInfo"]?["qId"]?.ToString() is string s && s.Length > 0 ? s : Guid.NewGuid().ToString("N")[..12];
+        items.RemoveAll(i => i.Id == id);
+        items.Add(new StubMasterItem
+        {
+            Id = id, Title = prop["qMetaDef"]?["title"]?.ToString() ?? "",
+            Field = prop["qDim"]?["qFieldDefs"]?[0]?.ToString(), Expression = prop["qMeasure"]?["qDef"]?.ToString()
+        });
+        var ret = c.Session.Return(handleType, id, type);
+        ret["qInfo"] = Info(id, type);
+        return ret;
+    }
+
+    /// <summary>A bookmark of the session's current selections.</summary>
+    private static JsonObject CreateBookmark(Call c, JsonObject? prop)
+    {
+        var id = prop?["qInfo"]?["qId"]?.ToString() is string s && s.Length > 0 ? s : Guid.NewGuid().ToString("N")[..12];
+        c.App.Bookmarks.RemoveAll(b => b.Id == id);
+        c.App.Bookmarks.Add(new StubBookmark
+        {
+            Id = id, Title = prop?["qMetaDef"]?["title"]?.ToString() ?? "",
+            Selections = c.Doc.Selections.Where(x => x.Value.Count > 0).ToDictionary(x => x.Key, x => x.Value.ToList())
+        });
+        var ret = c.Session.Return("GenericBookmark", id, "bookmark");
+        ret["qInfo"] = Info(id, "bookmark");
+        return ret;
+    }
+
+    private static JsonObject Destroy<T>(Call c, List<T> items, Func<T, string> idOf, string handleType)
+    {
+        var id = c.Required(0, "qId");
+        bool found = items.RemoveAll(i => idOf(i) == id) > 0;
+        c.Closes.AddRange(c.Session.Drop(handleType, id));
+        return new JsonObject { ["qSuccess"] = found };
     }
 
     // ---- Objects ----
