@@ -57,7 +57,7 @@ namespace TorveRo.Base.Config
             var def = myNodes["default"]?.AsObject();
             if (def != null)
             {
-                foreach (var item in def.ToArray())
+                foreach (var item in def.ToArray().Where(i => i.Key != "encoding"))
                 {
                     if (!Directory.CreateDirectory(item.Value.GetValue<string>()).Exists)
                     {

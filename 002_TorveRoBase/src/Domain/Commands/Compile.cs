@@ -172,7 +172,7 @@ public sealed class Compile : BaseCommand<CompileReturn, CompileArgs>
         var compilation = CSharpCompilation.Create(fileName, new[] { libraryFile }, references
             , options);
 
-        using var assemblyStream = new FileStream(outputFileName, FileMode.OpenOrCreate);
+        using var assemblyStream = new FileStream(outputFileName, FileMode.Create);
 
         return compilation.Emit(assemblyStream);
     }

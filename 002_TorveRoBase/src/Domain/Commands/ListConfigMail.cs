@@ -51,7 +51,7 @@ namespace TorveRo.Base.Domain.Commands
 			{
 				logger.Info($@"{config.ConfigFile.PadRight(20)[..20],-20} {config.Host.PadRight(50)[..50],-50} {
 					config.Port,-5} {
-					config.Login.PadRight(50)[..50],-50}");
+					config.Login?.PadRight(50)[..50],-50}");
 			}
 			logger.Info($"End of listing ({Configs.Count()} configs)");
 		}

@@ -49,14 +49,13 @@ internal class ScheduleRepository : IScheduleRepository
     }
 
     /// <summary>
-    /// Matches on a prefix of the Id. Throws when the prefix is ambiguous, or when it is longer
-    /// than the Id string, because Substring runs past the end.
+    /// Matches on a prefix of the Id. Throws when the prefix is ambiguous.
     /// </summary>
     public ScheduleData? FindSchedule(string id)
     {
         return _fileStorage
             .ReadFromDirectory<ScheduleData>(_folder)
-            .SingleOrDefault(i => i.Data.Id.ToString().Substring(0, id.Length) == id)
+            .SingleOrDefault(i => i.Data.Id.ToString().StartsWith(id, StringComparison.Ordinal))
             ?.Data;
     }
 
@@ -64,7 +63,7 @@ internal class ScheduleRepository : IScheduleRepository
     {
         var toDelete = _fileStorage
             .ReadFromDirectory<ScheduleData>(_folder)
-            .SingleOrDefault(i => i.Data.Id.ToString().Substring(0, id.Length) == id);
+            .SingleOrDefault(i => i.Data.Id.ToString().StartsWith(id, StringComparison.Ordinal));
 
         if (toDelete is null)
         {

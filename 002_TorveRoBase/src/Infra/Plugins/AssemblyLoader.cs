@@ -79,6 +79,10 @@ namespace TorveRo.Base.Infra.Plugins
             var pluginPath = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(
                                 Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(AppContext.BaseDirectory)))))
                                     ), "plugins");
+            if (!Directory.Exists(pluginPath))
+            {
+                return pluginConfigs;
+            }
 
             var paths = Directory.GetDirectories(pluginPath, "net6.0", SearchOption.AllDirectories)
                 .Where(i => i.Contains("Debug", StringComparison.OrdinalIgnoreCase))

@@ -38,7 +38,7 @@ public class UserOption
         if (string.IsNullOrEmpty(ParameterLine) || attributes == null)
             return arguments;
 
-        var parameters = ParameterLine.Split('\0');
+        var parameters = ParameterLine[..^1].Split('\0');
 
         if (argumentType == typeof(GenericArguments))
         {
