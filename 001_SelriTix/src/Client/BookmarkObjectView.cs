@@ -10,7 +10,7 @@ namespace SelriTix.Client
     /// needs adding to the other, or layout and properties drift apart.
     /// </summary>
     [LayoutFor(typeof(BookmarkObjectViewDef))]
-    public interface IBookmarkObjectView : IJsonObject
+    public partial interface IBookmarkObjectView : IJsonObject
     {
         /// <summary>
         /// A description
@@ -48,7 +48,7 @@ namespace SelriTix.Client
     /// view.
     /// </summary>
     [PropertiesFor(typeof(BookmarkObjectView))]
-    public interface IBookmarkObjectViewDef : IJsonObject
+    public partial interface IBookmarkObjectViewDef : IJsonObject
     {
         /// <summary>
         /// A Description
@@ -88,7 +88,7 @@ namespace SelriTix.Client
     /// Bookmark list and generic list entry container
     /// </summary>
     [LayoutFor(typeof(BookmarkObjectViewListDef))]
-    public interface IBookmarkObjectViewList : SelriTix.Engine.IBookmarkList
+    public partial interface IBookmarkObjectViewList : SelriTix.Engine.IBookmarkList
     {
         /// <summary>
         /// Each item wraps one BookmarkObjectView in qData, together with the container entry
@@ -102,7 +102,7 @@ namespace SelriTix.Client
     /// This is the typed entry that fills qItems, so its qData must stay the view type, not the Def
     /// type.
     /// </summary>
-    public interface IBookmarkObjectViewListContainer : INxContainerEntry
+    public partial interface IBookmarkObjectViewListContainer : INxContainerEntry
     {
         [JsonProperty("qData")]
         BookmarkObjectView Data { get; set; }
@@ -114,7 +114,7 @@ namespace SelriTix.Client
     /// generic list.
     /// </summary>
     [PropertiesFor(typeof(BookmarkObjectViewList))]
-    public interface IBookmarkObjectViewListDef : SelriTix.Engine.IBookmarkListDef
+    public partial interface IBookmarkObjectViewListDef : SelriTix.Engine.IBookmarkListDef
     {
         /// <summary>
         /// Here qData holds the definition applied to the list items, unlike qData in each

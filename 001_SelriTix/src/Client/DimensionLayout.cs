@@ -6,6 +6,7 @@ using System.Collections.Concurrent;
 
 namespace SelriTix.Client
 {
+#if DIMENSION_PROPERTIES_COPY // repeats Client/DimensionProperties.cs, which is the copy built
 	public partial interface IDimensionProperties
 	{
 	}
@@ -39,6 +40,8 @@ namespace SelriTix.Client
 
 		}
 	}
+
+#endif
 
 	public partial interface IDimensionLayout
 	{

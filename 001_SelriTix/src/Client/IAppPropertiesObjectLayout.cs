@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 namespace SelriTix.Client
 {
     [LayoutFor(typeof (AppPropertiesObjectProperties))]
-    public interface IAppPropertiesObjectLayout : IGenericObjectLayout
+    public partial interface IAppPropertiesObjectLayout : IGenericObjectLayout
     {
         [JsonProperty("sheetTitleBgColor")]
         string SheetTitleBgColor { get; set; }

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 namespace SelriTix.Client
 {
     [PropertiesFor(typeof(AppPropertiesObjectLayout))]
-    public interface IAppPropertiesObjectProperties : IGenericObjectProperties
+    public partial interface IAppPropertiesObjectProperties : IGenericObjectProperties
     {
         [JsonProperty("sheetTitleBgColor")]
         string SheetTitleBgColor { get; set; }

@@ -7,7 +7,7 @@ namespace SelriTix.Client
     /// creationDate keys. All three are plain strings here, creationDate included.
     /// </summary>
     [LayoutFor(typeof(BookmarkProperties))]
-    public interface IBookmarkLayout : IGenericBookmarkLayout
+    public partial interface IBookmarkLayout : IGenericBookmarkLayout
     {
         /// <summary>
         /// The SheetId

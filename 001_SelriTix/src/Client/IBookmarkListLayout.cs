@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 namespace SelriTix.Client
 {
     [LayoutFor(typeof (BookmarkListProperties))]
-    public interface IBookmarkListLayout : IGenericObjectListLayout
+    public partial interface IBookmarkListLayout : IGenericObjectListLayout
     {
         /// <summary>
         /// Read back from the qBookmarkListDef definition in BookmarkListProperties.

@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 namespace SelriTix.Client
 {
     [PropertiesFor(typeof(BookmarkListLayout))]
-    public interface IBookmarkListProperties : IGenericObjectListProperties
+    public partial interface IBookmarkListProperties : IGenericObjectListProperties
     {
         /// <summary>
         /// This is the definition counterpart of qBookmarkList in the layout.

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 namespace SelriTix.Client
 {
     [PropertiesFor(typeof(BookmarkLayout))]
-    public interface IBookmarkProperties : IGenericBookmarkProperties
+    public partial interface IBookmarkProperties : IGenericBookmarkProperties
     {
         /// <summary>
         /// qMetaDef is the definition side of qMeta on BookmarkLayout. The three string keys below

@@ -8,7 +8,7 @@ namespace SelriTix.Client
     /// that type's full name.
     /// </summary>
     [PropertiesFor("SelriTix.Client.CurrentSelectionLayout")]
-    public interface ICurrentSelectionProperties : IGenericObjectProperties
+    public partial interface ICurrentSelectionProperties : IGenericObjectProperties
     {
         [JsonProperty(PropertyName = "qSelectionObjectDef")]
         SelectionObjectDef SelectionObjectDef { get; set; }
@@ -18,7 +18,7 @@ namespace SelriTix.Client
     /// Points back to the properties type this layout is computed from.
     /// </summary>
     [LayoutFor("SelriTix.Client.CurrentSelectionProperties")]
-    public interface ICurrentSelectionLayout : IGenericObjectLayout
+    public partial interface ICurrentSelectionLayout : IGenericObjectLayout
     {
         [JsonProperty(PropertyName = "qSelectionObject")]
         SelectionObject SelectionObject { get; set; }

@@ -4,7 +4,7 @@ using SelriTix.Engine;
 namespace SelriTix.Client
 {
     [LayoutFor("SelriTix.Client.DimensionProperties")]
-    public interface IDimensionLayout : IGenericDimensionLayout
+    public partial interface IDimensionLayout : IGenericDimensionLayout
     {
         /// <summary>
         /// Meta sits under qMeta, beside the members inherited from the generic dimension layout.

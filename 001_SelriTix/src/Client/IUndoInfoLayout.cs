@@ -10,6 +10,6 @@ namespace SelriTix.Client
     public interface IUndoInfoLayout : IGenericObjectLayout
     {
         [JsonProperty(PropertyName = "qUndoInfo")]
-        UndoInfo UndoInfo { get; set; }
+        SelriTix.Engine.UndoInfo UndoInfo { get; set; }
     }
 }

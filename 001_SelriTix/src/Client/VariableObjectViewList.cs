@@ -7,7 +7,7 @@ using SelriTix.Engine;
 namespace SelriTix.Client
 {
     [LayoutFor("SelriTix.Client.VariableObjectViewListDef")]
-    public class VariableObjectViewList : VariableList, IVariableObjectViewList
+    public class VariableObjectViewList : SelriTix.Engine.VariableList, IVariableObjectViewList
     {
         public VariableObjectViewList()
         {

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using SelriTix.Engine.Enums;
 using SelriTix.Engine.ExtensionMethods;
 using SelriTix.Engine.Communication.IO;
-using SelriTix.Engine.Communication.Session;
 using SelriTix.Engine.ExtensionMethods.EngineObjectRoot;
 
 namespace SelriTix.Engine

@@ -7,6 +7,8 @@ using SelriTix.Engine.Communication;
 using SelriTix.Engine.Communication.IO;
 using SelriTix.JsonRpc;
 using Newtonsoft.Json.Linq;
+using Request = SelriTix.Engine.Communication.IO.Request;
+using Response = SelriTix.Engine.Communication.IO.Response;
 
 namespace SelriTix.Engine
 {

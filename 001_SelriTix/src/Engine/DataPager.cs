@@ -138,7 +138,7 @@ namespace SelriTix.Engine
 
         public Task<IEnumerable<NxDataPage>> GetDataAsync()
         {
-            return GetDataAsync(null);
+            return GetDataAsync((AsyncHandle)null);
         }
 
         public Task<IEnumerable<NxDataPage>> GetDataAsync(AsyncHandle asyncHandle)

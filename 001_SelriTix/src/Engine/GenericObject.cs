@@ -8,6 +8,8 @@ using System.Threading.Tasks;
 using SelriTix.Engine.Communication;
 using SelriTix.Engine.Communication.IO;
 using SelriTix.JsonRpc;
+using Request = SelriTix.Engine.Communication.IO.Request;
+using Response = SelriTix.Engine.Communication.IO.Response;
 
 namespace SelriTix.Engine
 {

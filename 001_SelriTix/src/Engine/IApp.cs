@@ -5,6 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
+using Request = SelriTix.Engine.Communication.IO.Request;
+using Response = SelriTix.Engine.Communication.IO.Response;
 
 namespace SelriTix.Engine;
 

@@ -25,7 +25,7 @@ namespace SelriTix.Engine
         /// JSON name.
         /// </summary>
         [JsonProperty("qDataConnections")]
-        IEnumerable<ConnectionInfo> DataConnections { get; set; }
+        IEnumerable<NxQrsConnection> DataConnections { get; set; }
 
         [JsonProperty("qAppDataSegments")]
         IEnumerable<NxQrsDatasegment> AppDataSegments { get; set; }

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using SelriTix.Engine.Communication.Message;
-using SelriTix.Engine.GenericObject;
 
 namespace SelriTix.Engine
 {

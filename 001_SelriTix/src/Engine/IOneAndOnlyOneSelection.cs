@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using SelriTix.Engine.Communication.Message;
-using SelriTix.Engine.GenericObject;
 using SelriTix.Engine.ObjectMetaData;
 
 namespace SelriTix.Engine

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using SelriTix.Engine.Communication.Message;
-using SelriTix.Engine.GenericObject;
 using SelriTix.Engine.ObjectMetaData;
 
 namespace SelriTix.Engine

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using SelriTix.Engine.Communication.Message;
-using SelriTix.Engine.GenericObject;
 using SelriTix.Engine.ObjectMetaData;
 using System.Collections.Generic;
 

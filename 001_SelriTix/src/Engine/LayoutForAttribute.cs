@@ -11,5 +11,6 @@ namespace SelriTix.Engine
     {
         public readonly string PropertiesDual;
         public LayoutForAttribute(string propertiesDual) { PropertiesDual = propertiesDual; }
+        public LayoutForAttribute(Type propertiesDual) : this(propertiesDual.FullName) { }
     }
 }

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using SelriTix.Engine.Communication.Message;
-using SelriTix.Engine.GenericObject;
 using SelriTix.Engine.ObjectMetaData;
 
 namespace SelriTix.Engine

@@ -5,6 +5,7 @@ using SelriTix.Engine;
 using Newtonsoft.Json;
 using DimensionAxis = SelriTix.Client.Visualizations.Picasso.DimensionAxis;
 using MeasureAxis = SelriTix.Client.Visualizations.Picasso.MeasureAxis;
+using GridLines = SelriTix.Client.Visualizations.Picasso.GridLines;
 
 namespace SelriTix.Client.Visualizations
 {

@@ -4,6 +4,9 @@ using SelriTix.Client.Visualizations.Components;
 using SelriTix.Client.Visualizations.DistributionplotComponents;
 using SelriTix.Client.Visualizations.Picasso;
 using SelriTix.Engine;
+using DimensionAxis = SelriTix.Client.Visualizations.Picasso.DimensionAxis;
+using MeasureAxis = SelriTix.Client.Visualizations.Picasso.MeasureAxis;
+using GridLines = SelriTix.Client.Visualizations.Picasso.GridLines;
 
 #nullable enable
 

@@ -6,6 +6,9 @@ using SelriTix.Client.Visualizations.HistogramComponents;
 using SelriTix.Client.Visualizations.Picasso;
 using SelriTix.Engine;
 using SelriTix.Engine.Communication.IO;
+using DimensionAxis = SelriTix.Client.Visualizations.Picasso.DimensionAxis;
+using MeasureAxis = SelriTix.Client.Visualizations.HistogramComponents.MeasureAxis;
+using GridLines = SelriTix.Client.Visualizations.Picasso.GridLines;
 
 namespace SelriTix.Client.Visualizations
 {

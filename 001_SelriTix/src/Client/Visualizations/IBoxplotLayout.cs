@@ -17,7 +17,7 @@ namespace SelriTix.Client.Visualizations
         /// The layout holds Boxplot, while the properties hold BoxplotDef under the same JSON name.
         /// </summary>
         [JsonProperty(PropertyName = "boxplotDef")]
-        Boxplot BoxplotDef { get; set; }
+        BoxplotComponents.Boxplot BoxplotDef { get; set; }
 
         /// <summary>
         /// Qualified names pick the Picasso types, since Components has types with the same names.

@@ -6,7 +6,6 @@ using SelriTix.Client.Visualizations.Components;
 using SelriTix.Client.Visualizations.DistributionplotComponents;
 using SelriTix.Client.Visualizations.HistogramComponents;
 using SelriTix.Client.Visualizations.PointchartComponents;
-using SelriTix.Client.Visualizations.Scatterplot;
 using SelriTix.Client.Visualizations.Timeline;
 using SelriTix.Client.Visualizations.Picasso;
 using SelriTix.Client.Visualizations.VariableCardComponents;

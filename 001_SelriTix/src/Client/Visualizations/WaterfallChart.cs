@@ -9,6 +9,8 @@ using SelriTix.Client.Visualizations.Components;
 using SelriTix.Client.Visualizations.WaterfallChartComponents;
 using SelriTix.Client.Visualizations.Picasso;
 using SelriTix.Client.Visualizations.DistributionplotComponents;
+using MeasureAxis = SelriTix.Client.Visualizations.Picasso.MeasureAxis;
+using GridLines = SelriTix.Client.Visualizations.Picasso.GridLines;
 
 namespace SelriTix.Client.Visualizations
 {

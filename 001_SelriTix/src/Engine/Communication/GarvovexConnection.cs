@@ -55,6 +55,8 @@ namespace SelriTix.Engine.Communication
             }
         }
         private static JsonSerializer? _staticSerializer;
+        internal JsonSerializer InboundJsonSerializer => InboundSerializer;
+        internal JsonSerializer OutboundJsonSerializer => OutboundSerializer;
         public IHub? Hub { get; set; }
         public IApp? App { get; set; }
         internal static DebugConsole DebugConsole { private get; set; }
@@ -201,7 +203,7 @@ namespace SelriTix.Engine.Communication
             ObjectClosedMessageEvent += HandleObjectsClosed;
         }
 
-        internal override MethodInvocationException CreateMethodInvocationException(MethodInvocationException.Error error) =>
+        internal override MethodInvocationException CreateMethodInvocationException(JsonRpc.MethodInvocationException.Error error) =>
             new MethodInvocationException(error.Message, new MethodInvocationException.Error(error));
 
         private void CommunicationErrorEventHandler(object? sender, CommunicationErrorEventArgs e)
@@ -373,14 +375,14 @@ namespace SelriTix.Engine.Communication
             throw new InvalidOperationException("RetryOnAbort exited incorrectly.");
         }
 
-        public static T AwaitResponse<T>(Task<T> task, string methodName, CancellationToken cancellationToken)
+        public static T AwaitResponse<T>(Task<T> task, string context, CancellationToken cancellationToken)
         {
-            return AwaitResponseTask(task, methodName, cancellationToken).Result;
+            return AwaitResponseTask(task, context, cancellationToken).Result;
         }
 
-        public static void AwaitResponse(Task task, string methodName, CancellationToken cancellationToken)
+        public static void AwaitResponse(Task task, string context, CancellationToken cancellationToken)
         {
-            AwaitResponseTask(task, methodName, cancellationToken);
+            AwaitResponseTask(task, context, cancellationToken);
         }
 
         /// <summary>
@@ -459,7 +461,7 @@ namespace SelriTix.Engine.Communication
             _handles.Clear();
         }
 
-        public override T? Deserialize<T>(JToken token)
+        public override T? Deserialize<T>(JToken token) where T : default
         {
             // Blocks the calling thread on the async path, which may send GetProperties or GetInfo
             // requests for generic objects.

@@ -1,0 +1,20 @@
+using Newtonsoft.Json;
+
+namespace SelriTix.Engine
+{
+    [ValueClass]
+    public class OdbcDsn : IOdbcDsn
+    {
+        [JsonProperty("qName")]
+        public string Name { get; set; }
+
+        [JsonProperty("qDescription")]
+        public string Description { get; set; }
+
+        [JsonProperty("qBit32")]
+        public bool Bit32 { get; set; }
+
+        [JsonProperty("qUserOnly")]
+        public bool UserOnly { get; set; }
+    }
+}
