@@ -72,7 +72,7 @@ namespace SelriTix.JsonRpc
         /// </summary>
         public string JwtKey { get; private set; }
 
-        public X509Certificate2Collection Certificates { get; private set; }
+        public X509Certificate2Collection Certificates { get; private set; } = new X509Certificate2Collection();
 
         public bool CertificateValidation { get; private set; } = true;
 
@@ -117,7 +117,7 @@ namespace SelriTix.JsonRpc
             ConnectionType = ConnectionType.DirectConnection;
             UserDirectory = userDirectory;
             UserId = userId;
-            Certificates = certificates;
+            Certificates = certificates ?? new X509Certificate2Collection();
             CertificateValidation = certificateValidation;
             SetPort(enginePort);
         }

@@ -120,7 +120,7 @@ namespace SelriTix.JsonRpc.WebSocket
             foreach (var header in WebSocketHeaders)
                 options.SetRequestHeader(header.Key, header.Value);
             options.Cookies = connectionSettings.Cookies;
-            if (Certificates != null)
+            if (Certificates?.Count > 0)
                 options.ClientCertificates = Certificates;
             if (!connectionSettings.CertificateValidation)
                 options.RemoteCertificateValidationCallback = (sender, certificate, chain, errors) => true;
