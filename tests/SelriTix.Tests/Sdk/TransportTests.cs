@@ -5,9 +5,7 @@ using System.Net.WebSockets;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using SelriTix.Engine;
-using SelriTix.Engine.Communication;
 using Xunit;
-using RpcRequest = SelriTix.JsonRpc.Request;
 
 namespace SelriTix.Tests.Sdk;
 
@@ -91,17 +89,16 @@ public sealed class TransportTests : IDisposable
     }
 
     [Fact]
-    public async Task Api_key_mode_sends_the_bearer_key()
+    public void Cloud_location_opens_an_app_with_the_bearer_key()
     {
-        var location = SelriTix.JsonRpc.QcsLocation.FromUri(_uri + "/");
+        var location = SelriTix.Engine.QcsLocation.FromUri(_uri + "/");
         location.AsApiKey("KEY1");
-        using var connection = new GarvovexConnection(location, Session.WithApp("A1"));
 
-        var product = await connection.SendAsync(new RpcRequest(-1, "QTProduct"), r => r.Result<string>("qReturn", t => (string)t!));
+        using (var app = location.App("A1"))
+            Assert.Equal("1", app.Evaluate("=1"));
 
-        Assert.Equal("Stand-in", product);
         var upgrade = Assert.Single(_upgrades);
-        Assert.Equal(("/app/a1", "Bearer KEY1"), (upgrade.Url!.AbsolutePath, upgrade.Headers["Authorization"]));
+        Assert.Equal(("/app/A1", "Bearer KEY1"), (upgrade.Url!.AbsolutePath, upgrade.Headers["Authorization"]));
     }
 
     public void Dispose() => _listener.Close();
