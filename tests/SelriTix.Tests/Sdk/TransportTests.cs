@@ -79,7 +79,7 @@ public sealed class TransportTests : IDisposable
         {
             Assert.Equal("1", app.Evaluate("=1"));
             var error = Assert.Throws<SelriTix.Engine.MethodInvocationException>(() => app.Evaluate("nonsense("));
-            Assert.Equal(("Invalid expression", "x"), (error.InvocationError.Message, error.InvocationError.Parameter));
+            Assert.Equal((2, "Invalid expression", "x"), ((int)error.InvocationError.Code, error.InvocationError.Message, error.InvocationError.Parameter));
         }
 
         var upgrades = _upgrades.ToArray();
