@@ -17,7 +17,10 @@ namespace TorveRo.Base.BIServers.GarvovexSenseEnterpriseSDK;
 /// </summary>
 public class QseApp : IBIApp
 {
-    private static readonly string[] MasterTypes = { "sheet", "dimension", "measure", "bookmark", "masterobject" };
+    /// <summary>
+    /// Writes a structure's whole property bag and reads one back (no connection needed).
+    /// </summary>
+    private static readonly JsonConverter Structures = new SelriTix.Engine.Communication.Converters.AbstractStructureConverter(null!);
 
     protected readonly QseServer Server;
     protected readonly RuntimeParams Runtime;
@@ -201,7 +204,7 @@ public class QseApp : IBIApp
         return new BIObjectInfo { Id = id, AppId = Id, Name = title ?? id, Title = title, Type = type, SubType = subType, JsonString = json };
     }
 
-    private static string ToJson(object properties) => JsonConvert.SerializeObject(properties);
+    private static string ToJson(object properties) => JsonConvert.SerializeObject(properties, Structures);
 
     /// <summary>
     /// Creates the objects from their saved properties (an existing one gets them set), the "-1"
@@ -220,17 +223,17 @@ public class QseApp : IBIApp
             switch (obj.Type)
             {
                 case ObjectType.Dimension:
-                    App.CreateGenericDimension(JsonConvert.DeserializeObject<GenericDimensionProperties>(obj.JsonString!));
+                    App.CreateGenericDimension(JsonConvert.DeserializeObject<GenericDimensionProperties>(obj.JsonString!, Structures));
                     break;
                 case ObjectType.Measure:
-                    App.CreateGenericMeasure(JsonConvert.DeserializeObject<GenericMeasureProperties>(obj.JsonString!));
+                    App.CreateGenericMeasure(JsonConvert.DeserializeObject<GenericMeasureProperties>(obj.JsonString!, Structures));
                     break;
                 case ObjectType.Bookmark:
-                    App.CreateGenericBookmark(JsonConvert.DeserializeObject<GenericBookmarkProperties>(obj.JsonString!));
+                    App.CreateGenericBookmark(JsonConvert.DeserializeObject<GenericBookmarkProperties>(obj.JsonString!, Structures));
                     break;
                 case ObjectType.ChartObject:
                 case ObjectType.Visualization:
-                    App.CreateGenericObject(JsonConvert.DeserializeObject<GenericObjectProperties>(obj.JsonString!));
+                    App.CreateGenericObject(JsonConvert.DeserializeObject<GenericObjectProperties>(obj.JsonString!, Structures));
                     break;
                 default:
                     continue;
