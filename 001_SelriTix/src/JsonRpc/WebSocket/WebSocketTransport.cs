@@ -170,9 +170,11 @@ namespace SelriTix.JsonRpc.WebSocket
                     if (!result.EndOfMessage)
                         continue;
 
+                    // Handed on off this loop, so a handler that waits for another response
+                    // (e.g. a Changed handler reading Properties) does not stop the reading.
                     var text = Encoding.UTF8.GetString(message.ToArray());
                     message.Clear();
-                    onMessage?.Invoke(text);
+                    _ = Task.Run(() => onMessage?.Invoke(text));
                 }
             }
             catch (Exception e)
