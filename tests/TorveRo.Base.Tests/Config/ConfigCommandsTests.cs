@@ -1,3 +1,4 @@
+using EngineStub;
 using FluentValidation;
 using TorveRo.Base.Domain;
 using TorveRo.Base.Domain.Commands;
@@ -123,10 +124,25 @@ public class ConfigCommandsTests
     }
 
     [Fact]
-    public void Disconnect_without_a_server_says_so()
+    public async Task Disconnect_closes_the_connected_server_and_names_it()
     {
+        await using var stub = await StubServer.StartAsync(StubServer.CopySampleApps());
         using var scope = Torvero.NewScope();
-        Assert.Equal("No server connected (use -u servername)", scope.Run("-disconnect").LastErrorMessage);
+        var name = CommandLine.NewName("srv");
+        var file = scope.Run<AddServerReturn>("-a", name, stub.Url, "anon", "Anonymous").FileFullPath;
+        try
+        {
+            scope.Run<ServerUseReturn>("-u", name);
+            Assert.True(scope.Runtime().Server.IsConnected);
+
+            Assert.Equal(name, scope.Run<ServerDisconnectReturn>("-disconnect").DisconnectedServer);
+            Assert.Null(scope.Runtime().Server);
+            Assert.Equal("No server connected (use -u servername)", scope.Run("-disconnect").LastErrorMessage);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
     }
 
     [Fact]
