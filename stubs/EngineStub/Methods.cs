@@ -54,10 +54,10 @@ public static class Methods
         ["Doc.GetAllInfos"] = c => new JsonObject { ["qInfos"] = new JsonArray(AllEntries(c.App).Select(e => e["qInfo"]!.DeepClone()).ToArray()) },
         ["Doc.GetObjects"] = c => new JsonObject { ["qList"] = Entries(c, c.App.Objects.Select(o => Entry(o.Id, o.Type, o.Title))) },
         ["Doc.GetBookmarks"] = c => new JsonObject { ["qList"] = Entries(c, c.App.Bookmarks.Select(b => Entry(b.Id, "bookmark", b.Title))) },
-        ["Doc.GetObject"] = c => c.Session.Return("GenericObject", FindObject(c.App, c.Required(0, "qId"))?.Id, FindObject(c.App, c.Required(0, "qId"))?.Type),
-        ["Doc.GetBookmark"] = c => c.Session.Return("GenericBookmark", c.App.Bookmarks.FirstOrDefault(b => b.Id == c.Required(0, "qId"))?.Id, "bookmark"),
-        ["Doc.GetDimension"] = c => c.Session.Return("GenericDimension", c.App.Dimensions.FirstOrDefault(d => d.Id == c.Required(0, "qId"))?.Id, "dimension"),
-        ["Doc.GetMeasure"] = c => c.Session.Return("GenericMeasure", c.App.Measures.FirstOrDefault(d => d.Id == c.Required(0, "qId"))?.Id, "measure"),
+        ["Doc.GetObject"] = c => Existing(c, "GenericObject", FindObject(c.App, c.Required(0, "qId"))?.Type),
+        ["Doc.GetBookmark"] = c => Existing(c, "GenericBookmark", c.App.Bookmarks.Any(b => b.Id == c.Required(0, "qId")) ? "bookmark" : null),
+        ["Doc.GetDimension"] = c => Existing(c, "GenericDimension", c.App.Dimensions.Any(d => d.Id == c.Required(0, "qId")) ? "dimension" : null),
+        ["Doc.GetMeasure"] = c => Existing(c, "GenericMeasure", c.App.Measures.Any(m => m.Id == c.Required(0, "qId")) ? "measure" : null),
         ["Doc.CreateObject"] = c => CreateObject(c, c.Arg(0, "qProp") as JsonObject ?? throw new EngineException(-32602, "Invalid params", "qProp")),
         ["Doc.DestroyObject"] = c => DestroyObject(c, c.Required(0, "qId")),
         ["Doc.GetVariableByName"] = c => c.Session.Return("GenericVariable", VariableName(c, c.Required(0, "qName")), "variable"),
@@ -183,6 +183,12 @@ public static class Methods
             if (!c.Doc.Locked.Contains(field)) c.Doc.Selections[field] = values.ToHashSet(StringComparer.OrdinalIgnoreCase);
         return new JsonObject { ["qSuccess"] = true };
     }
+
+    /// <summary>The handle of the object qId (found when its generic type is known); the SDK expects
+    /// the call to fail for a missing one.</summary>
+    private static JsonObject Existing(Call c, string handleType, string? genericType) =>
+        genericType != null ? c.Session.Return(handleType, c.Required(0, "qId"), genericType)
+            : throw new EngineException(2, "Object not found", c.Required(0, "qId")); // LOCERR_GENERIC_NOT_FOUND
 
     public static StubObject? FindObject(StubApp a, string id) => a.Objects.FirstOrDefault(o => o.Id == id);
 
