@@ -23,8 +23,5 @@ for (int i = 0; i < args.Length; i++)
 await using var server = await StubServer.StartAsync(apps, url, options);
 Console.WriteLine($"EngineStub (stand-in engine) listening on {server.Url}, apps in {server.State.AppsFolder}: "
     + string.Join(", ", server.State.Apps.Select(a => $"{a.Id} ({a.Title})")));
-var done = new TaskCompletionSource();
-Console.CancelKeyPress += (_, e) => { e.Cancel = true; done.TrySetResult(); };
-AppDomain.CurrentDomain.ProcessExit += (_, _) => done.TrySetResult();
-await done.Task;
+await server.WaitForShutdownAsync();
 return 0;

@@ -134,6 +134,9 @@ public sealed class StubServer : IAsyncDisposable, IDisposable
     private static Task SendText(WebSocket ws, string text, CancellationToken ct) =>
         ws.SendAsync(Encoding.UTF8.GetBytes(text), WebSocketMessageType.Text, true, ct);
 
+    /// <summary>Completes when the host stops (Ctrl+C or SIGTERM when run as a program).</summary>
+    public Task WaitForShutdownAsync() => _app.WaitForShutdownAsync();
+
     public async ValueTask DisposeAsync()
     {
         await _app.StopAsync();
