@@ -5,7 +5,7 @@
 using EngineStub;
 
 string url = "http://127.0.0.1:4747", apps = StubServer.SampleAppsFolder;
-var options = new StubOptions();
+var options = new StubOptions { HandleSignals = true };
 for (int i = 0; i < args.Length; i++)
 {
     switch (args[i])

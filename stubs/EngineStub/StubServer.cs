@@ -19,6 +19,15 @@ public sealed class StubOptions
 
     /// <summary>Desktop mode: a connection needs no credential at all (the local desktop engine).</summary>
     public bool Desktop { get; set; }
+
+    /// <summary>Stop on Ctrl+C/SIGTERM (the program sets it; in-process hosts leave signals to their process).</summary>
+    public bool HandleSignals { get; set; }
+}
+
+internal sealed class NoSignalLifetime : IHostLifetime
+{
+    public Task WaitForStartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+    public Task StopAsync(CancellationToken cancellationToken) => Task.CompletedTask;
 }
 
 /// <summary>
@@ -62,6 +71,7 @@ public sealed class StubServer : IAsyncDisposable, IDisposable
         var builder = WebApplication.CreateSlimBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
         builder.Logging.SetMinimumLevel(LogLevel.Warning);
         builder.WebHost.UseUrls(url);
+        if (!options.HandleSignals) builder.Services.AddSingleton<IHostLifetime, NoSignalLifetime>();
         var app = builder.Build();
         app.UseWebSockets();
         app.Use(async (ctx, next) =>
