@@ -14,6 +14,7 @@ public static class Rest
                 return File.Exists(file) ? Results.File(file, "application/octet-stream", name) : Results.NotFound();
             });
         RestQrs.Map(app, state);
+        RestQrs.Map(app, state);
         RestCloud.Map(app, state); // the cloud tenant's REST (items, app export/import)
     }
 }

@@ -57,9 +57,7 @@ public class Objects : BaseCommand<ObjectsReturn, ObjectsArgs>
         var root_folder = new DirectoryInfo(file_or_folder);
         if (!root_folder.Exists)
         {
-            Runtime.Log.Error($"Directory '{file_or_folder}' does not exists!");
-            // Returns null, which the caller passes on to AddRange without a check.
-            return null;
+            throw new DirectoryNotFoundException($"Directory '{file_or_folder}' does not exists!");
         }
 
         var folders = root_folder.GetDirectories();

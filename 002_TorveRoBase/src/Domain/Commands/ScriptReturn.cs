@@ -5,6 +5,8 @@ namespace TorveRo.Base.Domain.Commands;
 /// </summary>
 public class ScriptReturn : Return
 {
+    public ScriptReturn() { }
+
     public ScriptReturn(string actionDone, string encryptedFile)
     {
         this.ActionDone = actionDone;
