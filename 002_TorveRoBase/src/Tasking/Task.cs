@@ -180,7 +180,7 @@ public class Task : AddTaskArgs
             _runtime.Log.Info("License type: '" + licType + "'");
         }
 
-        _objIds = CreateFile_ObjId.Split(',').ToList();
+        if (CreateFile) _objIds = CreateFile_ObjId.Split(',').ToList();
 
         var evalcondition = CheckTaskCondition();
         if (!evalcondition)
@@ -412,7 +412,7 @@ public class Task : AddTaskArgs
             if (!string.IsNullOrEmpty(loopFieldValue))
                 _runtime.Log.Info($"Generating {CreateFile_ObjType.ToString().ToUpper()} file for {LoopField}={loopFieldValue}");
             else
-                _runtime.Log.Info("Generating " + CreateFile_ObjType.ToString().ToUpper() + " file(s) from " + string.Join(",", CreateFile_ObjId));
+                _runtime.Log.Info("Generating " + CreateFile_ObjType.ToString().ToUpper() + " file(s) from " + string.Join(",", _objIds));
 
             foreach (var objId in _objIds!)
             {

@@ -221,8 +221,8 @@ namespace TorveRo.Base.Domain.Commands
                         //I have a limit per minute
                         //Some mail services limit the # of emails per minute
                         double milisecondsToFinishThisMinute = TimeSpan.FromMinutes(1).TotalMilliseconds - sw.Elapsed.TotalMilliseconds;
-                        // If the minute has already passed, the count is not reset here, so later
-                        // messages go out with no wait.
+                        // Once the minute has passed, a new window starts with its count at zero.
+                        if (milisecondsToFinishThisMinute <= 0) { sw.Restart(); qtdQtdPerMinute = 0; }
                         if (qtdQtdPerMinute >= mailConfig.QtdPerMinute && milisecondsToFinishThisMinute > 0)
                         {
                             //Add a margin of security
