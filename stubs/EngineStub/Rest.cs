@@ -13,7 +13,7 @@ public static class Rest
                 var file = Path.Combine(state.ExportFolder, Path.GetFileName(folder), Path.GetFileName(name));
                 return File.Exists(file) ? Results.File(file, "application/octet-stream", name) : Results.NotFound();
             });
-        RestQrs.Map(app, state);
+        RestObjectPage.Map(app, state); // the single-object page (SingleUrl)
         RestQrs.Map(app, state);
         RestCloud.Map(app, state); // the cloud tenant's REST (items, app export/import)
     }
