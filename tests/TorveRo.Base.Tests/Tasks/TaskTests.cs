@@ -1,9 +1,12 @@
+using System.Buffers.Binary;
 using System.IO.Compression;
 using EngineStub;
 using Microsoft.Extensions.DependencyInjection;
 using TorveRo.Base.BIServers;
 using TorveRo.Base.Domain;
 using TorveRo.Base.Domain.Commands;
+using TorveRo.Base.Infra.Helpers;
+using PdfSharpCore.Pdf.IO;
 using static TorveRo.Base.Domain.Commands.AddTaskArgs;
 
 namespace TorveRo.Base.Tests.Tasks;
@@ -65,6 +68,45 @@ public class TaskTests
         Assert.DoesNotContain("North", sheet);
 
         Assert.False(app.ExportObject("no-such-object", new Tasking.Task(engine.Runtime, new AddTaskArgs { CreateFile_ObjType = CreateFileType.csv }), csv + "2").Success);
+    }
+
+    [Theory]
+    [InlineData(CreateFileType.html)]
+    [InlineData(CreateFileType.png)]
+    [InlineData(CreateFileType.pdf)]
+    public async Task Export_renders_the_single_object_page_in_chrome(CreateFileType type)
+    {
+        await using var engine = await Engine.StartAsync();
+        var app = engine.OpenSales();
+        Assert.True(app.MakeFieldSelection("Region", "West"));
+
+        var file = engine.Export(app, "chart-region", type, t =>
+        {
+            t.CreateFile_ImageSize = "640x480";
+            t.CreateFile_Delay = 100;
+            t.CreateFile_PdfOrientation = PdfSharpCore.PageOrientation.Landscape;
+        });
+
+        var bytes = File.ReadAllBytes(file);
+        switch (type)
+        {
+            case CreateFileType.html:
+                var html = File.ReadAllText(file);
+                Assert.Contains("<td>West</td><td>75</td>", html);
+                Assert.DoesNotContain("North", html);
+                break;
+            case CreateFileType.png:
+                Assert.Equal((640, 480), (BinaryPrimitives.ReadInt32BigEndian(bytes.AsSpan(16)), BinaryPrimitives.ReadInt32BigEndian(bytes.AsSpan(20))));
+                break;
+            default:
+                var merged = PdfUtils.MergePdfFiles(new List<FileInfo> { new(file), new(file) });
+                using (var pdf = PdfReader.Open(merged.FullName, PdfDocumentOpenMode.Import))
+                {
+                    Assert.Equal(2, pdf.PageCount);
+                    Assert.True(pdf.Pages[0].Width > pdf.Pages[0].Height);
+                }
+                break;
+        }
     }
 
     /// <summary>Engine, a server config pointing at it, connected in a runtime as `-u` does.</summary>

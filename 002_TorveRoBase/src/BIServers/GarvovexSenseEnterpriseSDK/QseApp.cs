@@ -328,6 +328,8 @@ public class QseApp : IBIApp
         service.HideCommandPromptWindow = true;
 
         using var driver = new Infra.Helpers.WebDriver(Runtime).GetChromeWebdriver(service, options, TimeSpan.FromMinutes(2));
+        // The window size counts the browser's own bars: the page itself gets the image size.
+        driver.ExecuteCdpCommand("Emulation.setDeviceMetricsOverride", new Dictionary<string, object> { ["width"] = size.Width, ["height"] = size.Height, ["deviceScaleFactor"] = 1, ["mobile"] = false });
         driver.Navigate().GoToUrl(GetSingleObjectUrl(objectId));
         if (task.CreateFile_Delay > 0)
             Thread.Sleep(task.CreateFile_Delay);
