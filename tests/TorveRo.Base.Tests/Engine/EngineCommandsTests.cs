@@ -179,6 +179,9 @@ public class EngineCommandsTests : IAsyncLifetime
         var app = App(imported.AppId);
         Assert.Equal(("Sales", App(Sales).Script, App(Sales).Rows.Count), (app.Title, app.Script, app.Rows.Count));
         Assert.True(File.Exists(app.FilePath));
+
+        Assert.Equal("App nosuch not found", _scope.Run("-exportapp", "nosuch").LastErrorMessage);
+        Assert.IsType<FileNotFoundException>(_scope.Run("-importapp", Path.Combine(folder, "none.qvf")).LastError);
     }
 
     [Fact]
