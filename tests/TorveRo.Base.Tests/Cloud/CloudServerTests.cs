@@ -64,6 +64,20 @@ public class CloudServerTests(CloudStub cloud) : IClassFixture<CloudStub>
     }
 
     [Fact]
+    public void Listapps_follows_the_tenant_pages()
+    {
+        var added = Enumerable.Range(0, 100).Select(i => State.Add(new StubApp { Title = $"Page {i:000}" })).ToList();
+        try
+        {
+            OnCloud(scope => Assert.Equal(State.Apps.Count, scope.Run<ListAppsReturn>("-listapps").AppsInfo.Select(i => i.Id).Distinct().Count()));
+        }
+        finally
+        {
+            added.ForEach(i => State.Remove(i.Id));
+        }
+    }
+
+    [Fact]
     public void Reloadapp_reloads_and_saves_the_app_found_by_its_name()
     {
         OnCloud(scope =>
