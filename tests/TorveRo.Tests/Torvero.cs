@@ -5,7 +5,8 @@ using TorveRo.Base.DependencyInjection;
 using TorveRo.Base.Domain;
 using TorveRo.Base.Infra.Hosting;
 
-// The program's files live in one machine folder and the console is captured: one test at a time.
+// The program's files live in one machine folder, the console is captured, and each web host sets
+// Quartz's process-wide log provider: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TorveRo.Base.Tests;

@@ -3,9 +3,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Quartz;
 using Xunit;
 
-// Each host sets Quartz's process-wide log provider: hosts start one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace TorveRo.Web.Tests;
 
 public class MonitorTests

@@ -16,9 +16,10 @@ namespace TorveRo.Web.Tests;
 /// <summary>
 /// The web program as Program joins it, with one change: the folders of conf.json (config, servers,
 /// logs...) are a temp root's. The key file stays where License reads it, so the licence is the
-/// machine's (no key: only the free commands pass the executor).
+/// machine's (no key: only the free commands pass the executor). The factory finds Program through
+/// a type of its assembly (the stand-in's Program has the same name).
 /// </summary>
-public sealed class WebHost : WebApplicationFactory<Program>
+public sealed class WebHost : WebApplicationFactory<TorveRo.Web.Domain.QDevOpsAggregate.QDevOpsFacade>
 {
     private string? _root;
 
