@@ -86,6 +86,18 @@ public class EngineCommandsTests : IAsyncLifetime
     }
 
     [Fact]
+    public async Task Connect_desktop_reaches_the_local_desktop_engine_on_its_port()
+    {
+        // "desktop" is the local desktop engine on its fixed port, which this machine leaves free.
+        await using var desktop = await StubServer.StartAsync(StubServer.CopySampleApps(Path.Combine(_temp, "desktop")),
+            "http://127.0.0.1:4848", new StubOptions { Desktop = true });
+
+        _scope.Run<ServerUseReturn>("-u", "desktop");
+
+        Assert.Contains(_scope.Run<ListAppsReturn>("-l").AppsInfo, i => i.Id == Sales);
+    }
+
+    [Fact]
     public void Listapps_gives_id_title_and_last_reload()
     {
         Connect();
