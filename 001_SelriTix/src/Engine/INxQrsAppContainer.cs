@@ -20,10 +20,6 @@ namespace SelriTix.Engine
         [JsonProperty("qAppInternals")]
         IEnumerable<NxQrsAppObject> AppInternals { get; set; }
 
-        /// <summary>
-        /// Uses ConnectionInfo here, while the response contract uses NxQrsConnection for the same
-        /// JSON name.
-        /// </summary>
         [JsonProperty("qDataConnections")]
         IEnumerable<NxQrsConnection> DataConnections { get; set; }
 
