@@ -14,17 +14,13 @@ public interface IAppLogger
 public interface IBaseCommand
 {
     string CommandId { get; }
-    string Name { get; }
     string FullHelp { get; }
     string Group { get; }
     char[]? SecondaryIds { get; }
-    bool NeedsServer { get; set; }
     bool CanBeChained { get; }
-    bool ShowOnUI { get; set; }
     Exception LastError { get; set; }
     RuntimeParams Runtime { get; set; }
     Plugins.IExecutor Executor { get; set; }
-    Type ReturnType { get; }
     Type ArgumentType { get; }
     string[] GetIds();
     Return Execute(Infra.Shell.UserOption userOptions);
