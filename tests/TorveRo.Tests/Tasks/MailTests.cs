@@ -53,16 +53,14 @@ public class MailTests
     }
 
     [Fact]
-    public void A_bad_address_and_an_unreachable_server_are_reported()
+    public void An_unreachable_server_is_reported_and_sendmail_keeps_its_own_licence_check()
     {
         using var scope = Torvero.NewScope();
         var closed = new ConfigMailArgs { Host = "127.0.0.1", Port = Smtp.FreePort(), Sender = "torvero@example.test" };
         using (var mail = new EmailServer(closed, scope.Runtime()))
             Assert.IsType<SocketException>(mail.Connect());
 
-        // SendMail checks each recipient (MailAddress, then MimeKit, which refuses this one) and
-        // reports it before anything is sent; the command itself stays behind its licence check.
-        Assert.Throws<ParseException>(() => new MailboxAddress("not an address@", "not an address@"));
+        // SendMail's recipient check (bad address reported) lies behind this check: no key, no test of it.
         Assert.Equal("Insufficient licese level!", scope.Run("-sendmail", "mail.json", "task.json").LastErrorMessage);
     }
 
