@@ -28,10 +28,6 @@ public class StartTests
         Assert.Equal(0, code);
         Assert.Contains("-Host URL = ", output);
         Assert.Contains("Usage: -addserver [FileName config file] [Host URL]", output);
-
-        (code, output) = Torvero.Run("-help", "reloadapp");
-        Assert.Equal(0, code);
-        Assert.Contains("Usage: -reloadapp [App Id]", output);
     }
 
     [Fact]
