@@ -1,6 +1,7 @@
 using System.Collections.Concurrent;
 using Microsoft.Extensions.DependencyInjection;
 using Quartz;
+using TorveRo.Base.Tests;
 using Xunit;
 
 namespace TorveRo.Web.Tests;
@@ -18,8 +19,8 @@ public class MonitorTests
         using (var first = new WebHost { Root = root })
         {
             using var scope = first.Services.CreateScope();
-            WebHost.Run(scope, "-schedule", "on", "every second", start, "0/1 * * * * ?", "> -servers", on, "False");
-            WebHost.Run(scope, "-schedule", "off", "every second", start, "0/1 * * * * ?", "> -servers", off, "True");
+            scope.Run<TorveRo.Base.Domain.Commands.ScheduleReturn>("-schedule", "on", "every second", start, "0/1 * * * * ?", "> -servers", on, "False");
+            scope.Run<TorveRo.Base.Domain.Commands.ScheduleReturn>("-schedule", "off", "every second", start, "0/1 * * * * ?", "> -servers", off, "True");
         }
 
         using var host = new WebHost { Root = root };

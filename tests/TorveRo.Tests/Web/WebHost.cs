@@ -5,10 +5,7 @@ using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.DependencyInjection;
 using Quartz;
 using TorveRo.Base.Domain;
-using TorveRo.Base.Domain.Extensions;
 using TorveRo.Base.Domain.Models;
-using TorveRo.Base.Domain.Plugins;
-using TorveRo.Base.Infra.Helpers;
 using Xunit;
 
 namespace TorveRo.Web.Tests;
@@ -37,29 +34,6 @@ public sealed class WebHost : WebApplicationFactory<TorveRo.Web.Domain.QDevOpsAg
             services.Configure<QuartzOptions>(o => o.SchedulerName = "web-test-" + Guid.NewGuid());
         });
     }
-
-    /// <summary>
-    /// Behind the licence: each option that ShellController parses is run by its own command, on
-    /// the runtime that the program's RuntimeFactory made for this scope.
-    /// </summary>
-    public static Return[] Run(IServiceScope scope, params string[] args)
-    {
-        var runtime = scope.ServiceProvider.GetRequiredService<RuntimeParams>();
-        var executor = scope.ServiceProvider.GetRequiredService<IExecutor>();
-
-        return runtime.Shell.GetUserOptions(args).SelectedOptions.Select(option =>
-        {
-            var command = runtime.AllCommands.GetCommand(option.Id);
-            command.Runtime = runtime;
-            command.Executor = executor;
-            command.LastError = null!;
-            var result = command.Execute(option);
-            Assert.True(result.Success, result.LastErrorMessage);
-            return result;
-        }).ToArray();
-    }
-
-    public static T Run<T>(IServiceScope scope, string line) => (T)(object)Run(scope, line.SplitBySpaces()).Single();
 
     private sealed class TempFolders(string root) : IFolderStructureService
     {

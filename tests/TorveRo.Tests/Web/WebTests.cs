@@ -4,6 +4,7 @@ using System.Text;
 using Microsoft.Extensions.DependencyInjection;
 using TorveRo.Base.Domain.Commands;
 using TorveRo.Base.Infra.Helpers;
+using TorveRo.Base.Tests;
 using TorveRo.Web.Controllers.V2.MailConfig;
 using TorveRo.Web.Controllers.V2.Schedule;
 using TorveRo.Web.Controllers.V2.Servers;
@@ -63,23 +64,7 @@ public class WebTests(WebHost host) : IClassFixture<WebHost>
     }
 
     [Fact]
-    public void FacadeOrdersTheModelsValuesByTheCommandsFieldAttributes()
-    {
-        using var scope = host.Services.CreateScope();
-
-        var args = ToArgs(scope, "addserver", new ServerModel
-        {
-            FileName = "web.json", Host = "http://127.0.0.1:9", VirtualProxy = "vp",
-            AuthenticationType = AddServerArgs.AuthenticationTypeEnum.Login, User = @"D\u", Password = "p w"
-        });
-
-        // AddServerArgs: FileName, Host, VirtualProxy, AuthenticationType, User, Password, Token,
-        // CertificatePath, CertificatePassword, ShowBrowser.
-        Assert.Equal(["-addserver", "web.json", "http://127.0.0.1:9", "vp", "Login", @"D\u", "p w", "", "", "", "False"], args);
-    }
-
-    [Fact]
-    public void ServersController_ItsLinesSaveListAndDeleteAsTheCli()
+    public void ServersController_ItsValuesGoInFieldOrderAndItsLinesSaveListAndDeleteAsTheCli()
     {
         using var scope = host.Services.CreateScope();
         var file = Path.Combine(host.Folder("servers"), "web.json");
@@ -89,11 +74,15 @@ public class WebTests(WebHost host) : IClassFixture<WebHost>
             AuthenticationType = AddServerArgs.AuthenticationTypeEnum.Login, User = @"D\u", Password = "p w"
         };
 
-        var byWeb = Saved(scope, file, ToArgs(scope, "addserver", model));
+        var args = ToArgs(scope, "addserver", model);
+        var byWeb = Saved(scope, file, args);
         var byCli = Saved(scope, file, @"-addserver web.json http://127.0.0.1:9 vp Login D\u ""p w""".SplitBySpaces());
-        var listed = WebHost.Run<ListServersReturn>(scope, "-servers").Servers.Single(i => i.FileName == "web.json");
-        WebHost.Run(scope, $"-serverdelete \"web.json\"".SplitBySpaces());
+        var listed = scope.Run<ListServersReturn>("-servers").Servers.Single(i => i.FileName == "web.json");
+        scope.Run<ServerDeleteReturn>("-serverdelete \"web.json\"".SplitBySpaces());
 
+        // The facade orders the model's values as AddServerArgs' FieldAttributes: FileName, Host,
+        // VirtualProxy, AuthenticationType, User, Password, Token, CertificatePath, CertificatePassword, ShowBrowser.
+        Assert.Equal(["-addserver", "web.json", "http://127.0.0.1:9", "vp", "Login", @"D\u", "p w", "", "", "", "False"], args);
         Assert.Equal(byCli, byWeb);
         Assert.Equal((@"D\u", "vp", "**********"), (listed.User, listed.VirtualProxy, listed.Password));
         Assert.False(File.Exists(file));
@@ -108,8 +97,8 @@ public class WebTests(WebHost host) : IClassFixture<WebHost>
 
         var byWeb = Saved(scope, file, ToArgs(scope, "configmail", model));
         var byCli = Saved(scope, file, "-configmail m.json Login s@x.y l pw 127.0.0.1 587 StartTLS 10".SplitBySpaces());
-        var listed = WebHost.Run<ListConfigMailReturn>(scope, "-listmailconfigs").Configs.Single(i => i.ConfigFile == "m.json");
-        WebHost.Run(scope, "-deleteconfig \"m.json\"".SplitBySpaces());
+        var listed = scope.Run<ListConfigMailReturn>("-listmailconfigs").Configs.Single(i => i.ConfigFile == "m.json");
+        scope.Run<DeleteConfigReturn>("-deleteconfig \"m.json\"".SplitBySpaces());
 
         Assert.Equal(byCli, byWeb);
         Assert.Equal((ConfigMailArgs.SecurityTypeEnum.StartTLS, 587, 10), (listed.SecurityType, listed.Port, listed.QtdPerMinute));
@@ -125,9 +114,9 @@ public class WebTests(WebHost host) : IClassFixture<WebHost>
 
         var byWeb = Saved(scope, file, ToArgs(scope, "addtask", model));
         var byCli = Saved(scope, file, """-addtask t.json app1 "" False "" "" "" "" "" False "" none Portrait False "" "" "" 0 "" "Hello there" "" a@b.c "Sub ject" """.SplitBySpaces());
-        var detail = TaskModel.FromAddTaskArgs(WebHost.Run<DetailTaskResult>(scope, "-detailtask \"t.json\"").Data);
-        var listed = WebHost.Run<ListTasksResult>(scope, "-listtasks").Data.Select(i => i.TaskFile);
-        WebHost.Run(scope, "-deleteconfig \"t.json\"".SplitBySpaces());
+        var detail = TaskModel.FromAddTaskArgs(scope.Run<DetailTaskResult>("-detailtask \"t.json\"".SplitBySpaces()).Data);
+        var listed = scope.Run<ListTasksResult>("-listtasks").Data.Select(i => i.TaskFile);
+        scope.Run<DeleteConfigReturn>("-deleteconfig \"t.json\"".SplitBySpaces());
 
         Assert.Equal(byCli, byWeb);
         Assert.Equal(("app1", "Hello there", "Sub ject"), (detail.AppId, detail.Message, detail.Message_Subject));
@@ -149,7 +138,7 @@ public class WebTests(WebHost host) : IClassFixture<WebHost>
 
         var byWeb = Saved(scope, file, ToArgs(scope, "schedule", request));
         var byCli = Saved(scope, file, $"""-schedule nightly "every night" "2026-12-14 10:00:00" "0 0/5 * ? * * *" "> -addserver s.json http://127.0.0.1:9" {id} False""".SplitBySpaces());
-        var saved = WebHost.Run<ListSchedulesReturn>(scope, "-schedules").Schedules.Single(i => i.Id == id);
+        var saved = scope.Run<ListSchedulesReturn>("-schedules").Schedules.Single(i => i.Id == id);
         // As SchedulesController's command-line/parsed: the line without its "> ".
         var parsed = Assert.Single(scope.ServiceProvider.GetRequiredService<ICommandLineParser>().Parse(saved.CommandLine[2..]));
 
@@ -164,7 +153,8 @@ public class WebTests(WebHost host) : IClassFixture<WebHost>
 
     private static string Saved(IServiceScope scope, string file, string[] args)
     {
-        WebHost.Run(scope, args);
+        var result = scope.Run(args);
+        Assert.True(result.Success, result.LastErrorMessage);
         return File.ReadAllText(file);
     }
 }
