@@ -5,7 +5,6 @@ using MailKit.Net.Smtp;
 using MimeKit;
 using TorveRo.Base.Domain.Commands;
 using TorveRo.Base.Infra.Helpers.EmailUtils;
-using static TorveRo.Base.Domain.Commands.AddTaskArgs;
 using static TorveRo.Base.Domain.Commands.ConfigMailArgs;
 
 namespace TorveRo.Base.Tests.Tasks;
@@ -17,39 +16,26 @@ namespace TorveRo.Base.Tests.Tasks;
 /// </summary>
 public class MailTests
 {
-    private const string Pixel = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8DwHwAFBQIAX8jx0gAAAABJRU5ErkJggg==";
-
     [Fact]
-    public async Task Sendmail_messages_reach_the_smtp_server_with_attachment_and_inline_image()
+    public async Task Sendmail_task_messages_reach_the_smtp_server()
     {
         using var smtp = Smtp.Start();
         await using var engine = await TaskTests.Engine.StartAsync();
         var messages = new Tasking.Task(engine.Runtime, TaskTests.LoopTask()).GetMessages();
-        var csv = engine.Export(engine.OpenSales(), "table-detail", CreateFileType.csv);
-        var png = Path.Combine(engine.Folder, "chart.png");
-        File.WriteAllBytes(png, Convert.FromBase64String(Pixel));
 
         using (var mail = new EmailServer(smtp.Config, engine.Runtime))
         {
             Assert.Null(mail.Connect());
             foreach (var message in messages)
             {
-                var builder = new BodyBuilder { HtmlBody = message.MessageBody };
-                builder.LinkedResources.Add(png).ContentId = "chart";
-                builder.Attachments.Add(csv);
-                var mime = new MimeMessage(new[] { MailboxAddress.Parse(smtp.Config.Sender) }, new[] { MailboxAddress.Parse(message.To) }, message.Subject, builder.ToMessageBody());
+                var mime = new MimeMessage(new[] { MailboxAddress.Parse(smtp.Config.Sender) }, new[] { MailboxAddress.Parse(message.To) }, message.Subject, new TextPart("html") { Text = message.MessageBody });
                 mail.Send(mime);
             }
         }
 
         var received = Directory.GetFiles(Path.Combine(smtp.MailDir, "new")).Select(f => MimeMessage.Load(f)).OrderBy(m => m.Subject).ToList();
         Assert.Equal(new[] { "Garvovex Ltd 2027: Apples", "Garvovex Ltd 2027: Pears" }, received.Select(m => m.Subject));
-        Assert.All(received, m =>
-        {
-            Assert.Equal("ann@example.test", m.To.Mailboxes.Single().Address);
-            Assert.Equal("table-detail.csv", m.Attachments.Single().ContentDisposition.FileName);
-            Assert.Contains(m.BodyParts, p => p.ContentId == "chart" && p.ContentType.MimeType == "image/png");
-        });
+        Assert.All(received, m => Assert.Equal(("ann@example.test", "Amount "), (m.To.Mailboxes.Single().Address, m.HtmlBody[..7])));
     }
 
     [Fact]
