@@ -13,7 +13,10 @@ namespace SelriTix.Client
         /// </summary>
         public static string GetCid()
         {
-            return string.Join("",Enumerable.Range(0, 5).Select(i => (char)Rnd.Next(65, 90)));
+            lock (Rnd)
+            {
+                return string.Join("",Enumerable.Range(0, 5).Select(i => (char)Rnd.Next(65, 90)));
+            }
         }
     }
 }
