@@ -47,7 +47,7 @@ namespace SelriTix.Client.Visualizations
 			// Values are sorted automatically unless AutoSort is turned off.
 			Set("autoSort", true);
 			Set("cId", "");
-			Set("othersLabel", new SelriTix.Engine.StringExpressionContainer("Others"));
+			Set("othersLabel", "Others");
 
 			// Overwrites the empty cId set just above, so every new instance carries the value
 			// from ClientExtension.GetCid. Removing this line leaves cId as an empty string.
