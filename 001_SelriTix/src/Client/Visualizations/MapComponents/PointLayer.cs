@@ -76,8 +76,8 @@ namespace SelriTix.Client.Visualizations.MapComponents
             this.Set("bubbleSizes", 8);
             this.Set("rangeBubbleSizes", Enumerable.Empty<int>());
             this.Set("autoMinMax", true);
-            this.Set("customMin", new ValueExpressionContainer(0));
-            this.Set("customMax", new ValueExpressionContainer(10));
+            this.Set("customMin", 0.0);
+            this.Set("customMax", 10.0);
             // The hypercube starts empty, so HyperCube is non-null after construction.
             this.Set("qHyperCube", new VisualizationHyperCube());
         }
