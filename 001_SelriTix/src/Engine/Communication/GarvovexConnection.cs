@@ -473,19 +473,12 @@ namespace SelriTix.Engine.Communication
             if (token is null)
                 return default;
 
-            try
-            {
-                var type = typeof(T);
+            var type = typeof(T);
 
-                if (typeof(QixClassBase).IsAssignableFrom(type))
-                    return await DeserializeQixClassBase<T>(token).ConfigureAwait(false);
+            if (typeof(QixClassBase).IsAssignableFrom(type))
+                return await DeserializeQixClassBase<T>(token).ConfigureAwait(false);
 
-                return (T) token.ToObject(type, InboundSerializer)!;
-            }
-            catch
-            {
-                return default;
-            }
+            return (T) token.ToObject(type, InboundSerializer)!;
         }
 
         private async Task<T?> DeserializeQixClassBase<T>(JToken token)
@@ -558,16 +551,8 @@ namespace SelriTix.Engine.Communication
                     break;
             }
 
-            try
-            {
-                var qixObject = QixClassBase.TokenToQixObject(token, inferredType, id, InboundSerializer);
-                return (T) RegisterObject(qixObject);
-            }
-            catch
-            {
-                return default;
-            }
-
+            var qixObject = QixClassBase.TokenToQixObject(token, inferredType, id, InboundSerializer);
+            return (T) RegisterObject(qixObject);
         }
 
         private Type GetInferredType(string qixType, string? subType = null)
