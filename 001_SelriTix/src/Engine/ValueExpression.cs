@@ -58,7 +58,7 @@ namespace SelriTix.Engine
             {
                 return 0.0;
             }
-            return double.Parse(value.Expr.Substring(1), NumberStyles.Float);
+            return double.Parse(value.Expr.Substring(1), NumberStyles.Float, CultureInfo.InvariantCulture);
         }
     }
 }
