@@ -49,13 +49,18 @@ namespace SelriTix.Engine
         }
 
         /// <summary>
-        /// Null gives 0; otherwise the conversion goes through ValueExpression, so it applies only
-        /// when an expression was stored.
+        /// Null gives 0; otherwise the conversion goes through ValueExpression when an expression
+        /// was stored, else it reads the number stored under the empty key.
         /// </summary>
         public static implicit operator double(ValueExpressionContainer? value)
         {
             if (value == null) { return 0; }
-            return (double)value.ValueExpression!;
+            ValueExpression? expression = value.ValueExpression;
+            if (expression == null)
+            {
+                return value.Get<double>("");
+            }
+            return (double)expression;
         }
 
         /// <summary>
