@@ -152,6 +152,7 @@ namespace SelriTix.JsonRpc
 		public void AsJwtViaProxy(string key, bool certificateValidation = true)
 		{
 			ConnectionSettings.AsJwtViaProxy(key, certificateValidation);
+			OpenAs();
 		}
 		public void AsStaticHeaderUserViaProxy(string headerUserId, string headerAuthenticationHeaderName, bool certificateValidation = true)
 		{
