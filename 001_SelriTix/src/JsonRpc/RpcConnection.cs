@@ -198,7 +198,7 @@ namespace SelriTix.JsonRpc
         [Obsolete("Use method Task SendAsync(Request) or Task<T> SendAsync<T>(Request, Func<Request, T>).")]
         public Task<T> SendAsync<T>(Request request)
         {
-            return (Task<T>)(object)SendAsync(request, x => x);
+            return SendAsync(request, x => x is T t ? t : Deserialize<T>(x.Json));
         }
 
         /// <summary>
