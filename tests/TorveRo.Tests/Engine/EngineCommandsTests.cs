@@ -59,6 +59,7 @@ public class EngineCommandsTests : IAsyncLifetime
                      new[] { "anon", "Anonymous" },
                      new[] { "", "CurrentUser" },
                      new[] { "", "Login", "dom\\me", "secret" },
+                     new[] { "", "Login", "me", "secret" },
                      new[] { "", "Certificate", "dom\\me", "", "", certificates, "pfxpass" }
                  })
         {

@@ -66,10 +66,9 @@ public class AddServerArgs : Arguments
     /// </summary>
     internal string Domain => User?.Split('\\').GetValue(0)?.ToString() ?? string.Empty;
     /// <summary>
-    /// Text after the first backslash; with no backslash GetValue(1) throws
-    /// IndexOutOfRangeException rather than returning empty.
+    /// Text after the first backslash; with no backslash this returns empty.
     /// </summary>
-    internal string UserName => User?.Split('\\').GetValue(1)?.ToString() ?? string.Empty;
+    internal string UserName => User?.Split('\\') is { Length: > 1 } parts ? parts[1] : string.Empty;
 
     public override ValidationResult Validate()
     {
