@@ -82,12 +82,12 @@ public class StartTests
     }
 
     [Fact]
-    public void Update_download_ends_handled_without_an_update_server()
+    public void Update_download_fails_without_an_update_server()
     {
         var (code, output) = Torvero.Run("-update", "download");
-        Assert.Equal(0, code);
+        Assert.Equal(1, code);
         Assert.Contains("Error downloading", output);
-        Assert.Contains("Downloading torvero... Done!", output);
+        Assert.DoesNotContain("Downloading torvero... Done!", output);
     }
 
     [Fact]

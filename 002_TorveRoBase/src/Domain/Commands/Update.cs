@@ -185,7 +185,7 @@ namespace TorveRo.Base.Domain.Commands
 				catch { }
 			}
 
-			return new global::System.Version(empty);
+			return global::System.Version.TryParse(empty, out var site) ? site : new global::System.Version("999.9.9.9");
 		}
 
 		public void DownloadFile(HttpClient client, Uri uri, string FileName)
@@ -206,6 +206,7 @@ namespace TorveRo.Base.Domain.Commands
 			{
 				Runtime.Log.Error("Error downloading ChromeDriver. Check if Chrome app version has a driver compatible version");
 				Runtime.Log.Error("Error: " + ex.Message);
+				throw;
 			}
 		}
 
