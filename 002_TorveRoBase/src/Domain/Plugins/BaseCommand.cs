@@ -69,6 +69,7 @@ public abstract class BaseCommand<TResult, TArgs> : IBaseCommand
     public TResult Execute(TArgs args)
     {
         TResult? toReturn = null;
+        LastError = null;
 
         ValidationResult validationResult = args.Validate();
 
