@@ -906,8 +906,7 @@ namespace SelriTix.JsonRpc
         }
 
         /// <summary>
-        /// Returns default(T) both for a null token and for any conversion failure, so callers
-        /// cannot tell a failure from a null value.
+        /// Returns default(T) for a null token; a conversion failure is thrown to the caller.
         /// </summary>
         public virtual T Deserialize<T>(JToken token)
         {
@@ -916,15 +915,8 @@ namespace SelriTix.JsonRpc
                 return default;
             }
 
-            try
-            {
-                var type = typeof(T);
-                return (T)token.ToObject(type, InboundSerializer);
-            }
-            catch
-            {
-                return default;
-            }
+            var type = typeof(T);
+            return (T)token.ToObject(type, InboundSerializer);
         }
 
         public void Dispose()
