@@ -74,9 +74,9 @@ namespace SelriTix.Client
 
 		public SheetLayout()
 		{
-			// Expressions default to containers holding an empty string rather than null.
-			Set("labelExpression", new StringExpressionContainer(""));
-			Set("descriptionExpression", new StringExpressionContainer(""));
+			// Expressions default to an empty string rather than null.
+			Set("labelExpression", "");
+			Set("descriptionExpression", "");
 			// Collections default to empty sequences, so Cells and NavPoints can be enumerated on
 			// a new layout.
 			Set("cells", Enumerable.Empty<SheetCell>());

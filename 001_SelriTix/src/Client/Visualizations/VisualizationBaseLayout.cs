@@ -105,15 +105,15 @@ namespace SelriTix.Client.Visualizations
             }
         }
         /// <summary>
-        /// Seeds title, subtitle and footnote with empty StringExpressionContainer objects, shows
+        /// Seeds title, subtitle and footnote with empty strings, shows
         /// titles and hides details. Visualization and LayoutExclude get no default.
         /// </summary>
         public VisualizationBaseLayout()
         {
             Set("showTitles", true);
-            Set("title", new StringExpressionContainer(""));
-            Set("subtitle", new StringExpressionContainer(""));
-            Set("footnote", new StringExpressionContainer(""));
+            Set("title", "");
+            Set("subtitle", "");
+            Set("footnote", "");
             Set("showDetails", false);
         }
     }
