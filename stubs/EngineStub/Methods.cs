@@ -1,5 +1,5 @@
 // Stand-in engine methods. Each entry answers "<handle type>.<method>"; add a method with one line.
-// Parameter names and result keys are those the SDK's callers (001_SelriTix/src/Engine) send and read.
+// Parameter names and result keys are those the SDK's callers (SelriTix/src/Engine) send and read.
 using System.Globalization;
 using System.IO.Compression;
 using System.Security;

@@ -1,4 +1,4 @@
-// STAND-IN, not the real thing: the analytics engine that 001_SelriTix talks to cannot be had
+// STAND-IN, not the real thing: the analytics engine that SelriTix talks to cannot be had
 // here, so this program stands in for it (JSON-RPC 2.0 over WebSocket, apps as JSON files).
 // Start: dotnet run --project stubs/EngineStub -- --urls http://127.0.0.1:PORT [--apps <folder>]
 //        [--api-key KEY (cloud mode: Bearer key required)] [--desktop (no credential required)]

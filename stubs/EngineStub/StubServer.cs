@@ -1,5 +1,5 @@
 // STAND-IN, not the real thing: a small stand-in for the analytics engine (and the bits of its
-// server's REST) that 001_SelriTix talks to, which cannot be had here. It serves JSON-RPC 2.0 over
+// server's REST) that SelriTix talks to, which cannot be had here. It serves JSON-RPC 2.0 over
 // WebSocket at /app/<path> and /<prefix>/app/<path> from apps kept as plain JSON files.
 using System.Net.WebSockets;
 using System.Text;

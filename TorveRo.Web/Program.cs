@@ -5,7 +5,7 @@ using TorveRo.Web.Domain.CommandLineAggregate;
 using TorveRo.Web.Domain.QDevOpsAggregate;
 using TorveRo.Web.Domain.ScheduleAggregate;
 
-// Start: dotnet run --project 003_TorveRoWeb -- --urls http://127.0.0.1:5080
+// Start: dotnet run --project TorveRo.Web -- --urls http://127.0.0.1:5080
 var builder = WebApplication.CreateBuilder(args);
 
 // The web host also runs the schedule monitor (ServiceWorker + Quartz).
