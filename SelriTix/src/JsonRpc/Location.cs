@@ -35,9 +35,9 @@ namespace SelriTix.JsonRpc
 
 		internal override ConnectionSettings GetDefaultConnectionSettings()
 		{
-			var cs = new ConnectionSettings(_serverUri);
-			cs.AsNtlmUserViaProxy(true);
-			return cs;
+			var settings = new ConnectionSettings(_serverUri);
+			settings.AsNtlmUserViaProxy(true);
+			return settings;
 		}
 
 		public override Uri GetWebsocketUri(ISession session, string wsParameters)

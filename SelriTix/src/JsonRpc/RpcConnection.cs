@@ -701,9 +701,9 @@ namespace SelriTix.JsonRpc
         /// <summary>
         /// A missing qSessionState or any other value gives Undefined.
         /// </summary>
-        private void OnConnected(JToken ps)
+        private void OnConnected(JToken parameters)
         {
-            switch (ps["qSessionState"]?.Value<string>())
+            switch (parameters["qSessionState"]?.Value<string>())
             {
                 case "SESSION_ATTACHED":
                     ConnectionState = ConnectionState.Attached;
@@ -821,7 +821,7 @@ namespace SelriTix.JsonRpc
         /// </summary>
         private void HandlePushResponse(Response response)
         {
-            LogPerformance(PerformanceType.MessageReceived, Stopwatch.GetTimestamp(), -2, response.ToString().Length, response.ToString());
+            LogPerformance(PerformanceType.MessageReceived, Stopwatch.GetTimestamp(), UnknownRequest, response.ToString().Length, response.ToString());
 
             Log("### PUSH MESSAGE RECEIVED ###");
 
@@ -837,9 +837,9 @@ namespace SelriTix.JsonRpc
         /// A push with mustAuthenticate true is remembered for OpenAsync and reported as a session
         /// error, which closes the connection.
         /// </summary>
-        private void OnAuthenticationInfo(JToken ps)
+        private void OnAuthenticationInfo(JToken parameters)
         {
-            var authInfo = (JObject)ps;
+            var authInfo = (JObject)parameters;
             _mustAuthenticate = (bool)authInfo?["mustAuthenticate"];
 
             if (_mustAuthenticate)
@@ -858,19 +858,19 @@ namespace SelriTix.JsonRpc
             ResponseEvent?.Invoke(this, response);
         }
 
-        private void OnCommunicationError(CommunicationErrorEventArgs exception)
+        private void OnCommunicationError(CommunicationErrorEventArgs args)
         {
             Log(string.Format(CultureInfo.InvariantCulture, "### WebSocket Communication Error: {0} ### {1}",
-                exception.Exception.Message, GetHashCode()));
+                args.Exception.Message, GetHashCode()));
 
-            if (exception.Exception.StackTrace != null)
+            if (args.Exception.StackTrace != null)
             {
                 Log(string.Format(CultureInfo.InvariantCulture, "### WebSocket Stack Trace: {0}{1}{2}", GetHashCode(),
                     Environment.NewLine,
-                    exception.Exception.StackTrace));
+                    args.Exception.StackTrace));
             }
 
-            CommunicationErrorEvent?.Invoke(this, exception);
+            CommunicationErrorEvent?.Invoke(this, args);
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace SelriTix.JsonRpc
     internal class WebSocketFactory : IWebSocketFactory
     {
         // The current factory instance
-        private static IWebSocketFactory _wsFactoryTask;
+        private static IWebSocketFactory _factory;
         private static readonly object WsFactoryLock = new object();
 
         /// <summary>
@@ -23,7 +23,7 @@ namespace SelriTix.JsonRpc
             // factory.
             lock (WsFactoryLock)
             {
-                _wsFactoryTask = factory;
+                _factory = factory;
             }
         }
 
@@ -34,16 +34,16 @@ namespace SelriTix.JsonRpc
         {
             // The unlocked check skips the lock once a factory exists; the second check stops two
             // threads that both saw null from each creating a default.
-            if (_wsFactoryTask == null)
+            if (_factory == null)
             {
                 lock (WsFactoryLock)
                 {
-                    if (_wsFactoryTask == null)
-                        _wsFactoryTask = new WebSocketFactory();
+                    if (_factory == null)
+                        _factory = new WebSocketFactory();
                 }
             }
 
-            return _wsFactoryTask;
+            return _factory;
         }
 
 
@@ -67,8 +67,7 @@ namespace SelriTix.JsonRpc
 
             // The session is built without the uri or settings, so the settings changed above are
             // the only place they travel.
-            var webSocketSession = new SystemNetWebSocketSession();
-            return webSocketSession;
+            return new SystemNetWebSocketSession();
         }
     }
 }

@@ -22,15 +22,15 @@ namespace SelriTix.Engine.Communication
 		/// </summary>
 		public static X509Certificate2Collection LoadCertificateFromStore()
 		{
-			X509Store x509Store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-			x509Store.Open(OpenFlags.ReadOnly);
-			X509Certificate2[] array = (from c in x509Store.Certificates.Cast<X509Certificate2>()
+			X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+			store.Open(OpenFlags.ReadOnly);
+			X509Certificate2[] certificates = (from c in store.Certificates.Cast<X509Certificate2>()
 				where c.FriendlyName == "GarvovexClient"
 				select c).ToArray();
-			x509Store.Close();
-			if (array.Any())
+			store.Close();
+			if (certificates.Any())
 			{
-				return new X509Certificate2Collection(array);
+				return new X509Certificate2Collection(certificates);
 			}
 			// An empty match is reported with its own exception type rather than as an empty
 			// collection.
@@ -56,17 +56,17 @@ namespace SelriTix.Engine.Communication
 		/// </summary>
 		public static X509Certificate2Collection LoadCertificateFromDirectory(string path, SecureString certificatePassword = null)
 		{
-			string text = Path.Combine(path, "client.pfx");
+			string certificateFile = Path.Combine(path, "client.pfx");
 			if (!Directory.Exists(path))
 			{
 				throw new DirectoryNotFoundException(path);
 			}
-			if (!File.Exists(text))
+			if (!File.Exists(certificateFile))
 			{
-				throw new FileNotFoundException(text);
+				throw new FileNotFoundException(certificateFile);
 			}
 			// A null password loads the file without one.
-			return new X509Certificate2Collection((certificatePassword == null) ? new X509Certificate2(text) : new X509Certificate2(text, certificatePassword));
+			return new X509Certificate2Collection((certificatePassword == null) ? new X509Certificate2(certificateFile) : new X509Certificate2(certificateFile, certificatePassword));
 		}
 	}
 }

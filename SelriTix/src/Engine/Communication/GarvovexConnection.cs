@@ -76,33 +76,33 @@ namespace SelriTix.Engine.Communication
         /// The request-cache entry for the id is kept, so a later request reuses the same lock
         /// object for that id and only the response task is dropped.
         /// </summary>
-        private bool RemoveCachedObject(string id) => _objectRequestCache.TryGetValue(id, out var v) && _objectResponseCache.TryRemove(v!, out _);
+        private bool RemoveCachedObject(string id) => _objectRequestCache.TryGetValue(id, out var idLock) && _objectResponseCache.TryRemove(idLock!, out _);
 
         public Task<T> GetQixObject<T>(string id, Func<AsyncHandle?, Func<Response, T>, string, Task<T>> taskFactory, Func<Response, T> onResponse) where T : QixClassBase
         {
-            var lo = _objectRequestCache.GetOrAdd(id, _ => new object());
+            var idLock = _objectRequestCache.GetOrAdd(id, _ => new object());
 
             // Fast path without the lock: once a task is cached for this id, every caller shares
             // it, including one that is still running or has faulted.
-            if (_objectResponseCache.TryGetValue(lo, out var t))
-                return t.ContinueWith(task => (T)task.Result);
+            if (_objectResponseCache.TryGetValue(idLock, out var cachedTask))
+                return cachedTask.ContinueWith(task => (T)task.Result);
 
             // The per-id object is the lock target, so concurrent first requests for the same id
             // send only one request, while requests for different ids do not block each other.
-            lock (lo)
+            lock (idLock)
             {
                 // Checked again under the lock because another thread may have added the task
                 // between the first lookup and taking the lock.
-                if (_objectResponseCache.TryGetValue(lo, out t))
-                    return t.ContinueWith(task => (T)task.Result);
+                if (_objectResponseCache.TryGetValue(idLock, out cachedTask))
+                    return cachedTask.ContinueWith(task => (T)task.Result);
 
                 // The disposing hook is attached only to the object created here, so disposing it
                 // drops the cached task and the next call for the same id sends a new request.
-                var nt = taskFactory(null, rsp => AddOnDispose(id, onResponse(rsp)), id)
+                var objectTask = taskFactory(null, response => AddOnDispose(id, onResponse(response)), id)
                     .ContinueWith(task => (QixClassBase)task.Result);
 
-                _ = _objectResponseCache.TryAdd(lo, nt);
-                return nt.ContinueWith(task => (T)task.Result);
+                _ = _objectResponseCache.TryAdd(idLock, objectTask);
+                return objectTask.ContinueWith(task => (T)task.Result);
             }
         }
 
@@ -330,13 +330,13 @@ namespace SelriTix.Engine.Communication
 
         public Task SendAsync(Request request)
         {
-            return base.SendAsync((RpcRequest) request);
+            return base.SendAsync(request);
         }
 
         [Obsolete("Use method Task SendAsync(Request) or Task<T> SendAsync<T>(Request, Func<Request, T>).")]
         public Task<T> SendAsync<T>(Request request)
         {
-            return base.SendAsync<T>((RpcRequest) request);
+            return base.SendAsync<T>(request);
         }
 
         public Task<T> SendAsync<T>(Request request, Func<Response, T> continueWith)
@@ -344,7 +344,7 @@ namespace SelriTix.Engine.Communication
             if (continueWith is null)
                 throw new ArgumentNullException(nameof(continueWith));
 
-            return base.SendAsync<T>((RpcRequest) request, (RpcResponse response) => continueWith(new Response(response.Json, this)));
+            return base.SendAsync<T>(request, (RpcResponse response) => continueWith(new Response(response.Json, this)));
         }
 
 
@@ -490,8 +490,8 @@ namespace SelriTix.Engine.Communication
 
             // An already registered handle returns the live instance, so repeated replies for one
             // handle map to one object.
-            if (TryGetObject(token.Value<int>("qHandle"), out var o))
-                return (T) o;
+            if (TryGetObject(token.Value<int>("qHandle"), out var registered))
+                return (T) registered;
 
             var interfaceObj = token.ToObject<ObjectInterface>(InboundSerializer)!;
             int handleInt = interfaceObj.Handle;
@@ -539,11 +539,10 @@ namespace SelriTix.Engine.Communication
                 case "GenericTemplateInstance":
                     // These types never take the id from the reply, so the object is created with
                     // a null id.
-                    var baseType = type;
                     var getInfoDerivedFieldsResponse = await (await SendAsync(handleInt, "GetInfo").ConfigureAwait(false))
                         .ResultAsync<NxInfo>("qInfo").ConfigureAwait(false);
 
-                    inferredType = GetInferredType(baseType, getInfoDerivedFieldsResponse.Type);
+                    inferredType = GetInferredType(type, getInfoDerivedFieldsResponse.Type);
                     break;
 
                 default:

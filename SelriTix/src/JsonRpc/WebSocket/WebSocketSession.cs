@@ -73,8 +73,8 @@ namespace SelriTix.JsonRpc.WebSocket
                 case ConnectionType.DirectConnection:
 
                     // Add authentication header with user directory & ID
-                    var xqlikuser = $"UserDirectory={connectionSettings.UserDirectory}; UserId={connectionSettings.UserId}";
-                    SetHeader("X-Garvovex-User", xqlikuser);
+                    var userHeaderValue = $"UserDirectory={connectionSettings.UserDirectory}; UserId={connectionSettings.UserId}";
+                    SetHeader("X-Garvovex-User", userHeaderValue);
 
                     // Set ssl certificates
                     SetCertificates(connectionSettings.Certificates);
@@ -123,19 +123,19 @@ namespace SelriTix.JsonRpc.WebSocket
         /// </summary>
         internal static OnAuthenticationInfo GetAuthenticationInfo(string msgTxt)
         {
-            var msgtext = RpcConnection.ParseJObject(msgTxt);
+            var json = RpcConnection.ParseJObject(msgTxt);
             // A message without a method (for example a plain response) is rejected as a sign-in
             // failure, with the raw text kept as the inner exception.
-            if (msgtext.SelectToken("method") == null)
+            if (json.SelectToken("method") == null)
             {
                 throw new AuthenticationException("Expected method call from engine.", new Exception(msgTxt));
             }
             // check if received authentication info
-            if (msgtext["method"].ToString() != "OnAuthenticationInformation")
+            if (json["method"].ToString() != "OnAuthenticationInformation")
             {
                 return new OnAuthenticationInfo(false, null, null);
             }
-            var parameters = (JObject)msgtext["params"];
+            var parameters = (JObject)json["params"];
             // Assumes params holds mustAuthenticate; the casts throw if it is missing or not a
             // boolean.
             return new OnAuthenticationInfo((bool)parameters["mustAuthenticate"],

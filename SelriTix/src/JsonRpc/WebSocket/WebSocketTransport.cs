@@ -162,7 +162,7 @@ namespace SelriTix.JsonRpc.WebSocket
                     var result = await _socket.ReceiveAsync(new ArraySegment<byte>(buffer), token).ConfigureAwait(false);
                     if (result.MessageType == WebSocketMessageType.Close)
                     {
-                        failure = new WebSocketClosedException((GarvovexWebSocketClosedStatus?)(int?)result.CloseStatus, result.CloseStatusDescription);
+                        failure = new WebSocketClosedException((GarvovexWebSocketClosedStatus?)result.CloseStatus, result.CloseStatusDescription);
                         break;
                     }
 
