@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using JObj = Newtonsoft.Json.Linq.JObject;
 
 namespace SelriTix.Engine
 {

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
-using JObj = Newtonsoft.Json.Linq.JObject;
 
 namespace SelriTix.Engine
 {

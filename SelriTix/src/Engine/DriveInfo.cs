@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using JObj = Newtonsoft.Json.Linq.JObject;
 
 namespace SelriTix.Engine
 {

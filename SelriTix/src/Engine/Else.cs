@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using JObj = Newtonsoft.Json.Linq.JObject;
 
 namespace SelriTix.Engine
 {

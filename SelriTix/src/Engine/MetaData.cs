@@ -1,8 +1,5 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using JsonConstructorAttribute = Newtonsoft.Json.JsonConstructorAttribute;
-using JsonObjectAttribute = Newtonsoft.Json.JsonObjectAttribute;
-using JsonPropertyAttribute = Newtonsoft.Json.JsonPropertyAttribute;
 
 namespace SelriTix.Engine
 {
