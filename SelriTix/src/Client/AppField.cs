@@ -393,27 +393,27 @@ public class AppField : GenericObject, IAppField
     {
         var layout = await ((IPropertyContainer) await OrderedStateObjectTask.ConfigureAwait(continueOnCapturedContext: false)).GetLayoutAsync<AppFieldLayout>(null, OnGetLayoutAsync<AppFieldLayout>).ConfigureAwait(continueOnCapturedContext: false);
         NxStateCounts stateCounts = layout.ListObject.DimensionInfo.StateCounts;
-        int num = 0;
-        var nxSubPage = new NxPage();
-        StateEnumType stateEnumType;
+        int stateIndex = 0;
+        var area = new NxPage();
+        StateEnumType currentState;
         do
         {
-            stateEnumType = _stateOrder[num++];
+            currentState = _stateOrder[stateIndex++];
             // Each group starts where the previous one ended; the first pass adds zero.
-            nxSubPage.Top += nxSubPage.Height;
-            if (_stateSize.ContainsKey(stateEnumType))
+            area.Top += area.Height;
+            if (_stateSize.ContainsKey(currentState))
             {
-                nxSubPage.Height = _stateSize[stateEnumType](stateCounts);
+                area.Height = _stateSize[currentState](stateCounts);
             }
             else
             {
                 // Last group fills the remainder of the list's row count.
-                nxSubPage.Height = layout.ListObject.Size.cy - nxSubPage.Top;
+                area.Height = layout.ListObject.Size.cy - area.Top;
             }
         }
-        while (stateEnumType != state);
+        while (currentState != state);
         
-        return nxSubPage;
+        return area;
     }
 
     /// <summary>

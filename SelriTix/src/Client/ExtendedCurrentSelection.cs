@@ -117,11 +117,9 @@ namespace SelriTix.Client
 
             // First throws if no layout field has that title, for example when the layout is not
             // yet refreshed.
-            var container = Layout.Fields.First(container => container.HyperCube.DimensionInfo.First().FallbackTitle.Equals(fieldName));
+            var container = Layout.Fields.First(field => field.HyperCube.DimensionInfo.First().FallbackTitle.Equals(fieldName));
 
-            var result = container.HyperCube.Size;
-
-            return result;
+            return container.HyperCube.Size;
         }
 
         /// <summary>
@@ -137,9 +135,7 @@ namespace SelriTix.Client
 
             var container = Layout.Fields.ElementAt(index);
 
-            var result = container.HyperCube.Size;
-
-            return result;
+            return container.HyperCube.Size;
         }
 
         public IEnumerable<NxDataPage> GetSelectedData(string fieldName, IEnumerable<NxPage> pages)

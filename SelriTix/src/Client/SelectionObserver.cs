@@ -170,8 +170,8 @@ namespace SelriTix.Client
 			var layout = await GetLayoutAsync().ConfigureAwait(false);
 			var fieldNames = layout.SelectionObject.Selections.Select(s => s.Field).ToArray();
 
-			var names = new HashSet<string>(layout.Fields.Select(f => f.FieldName).Except(fieldNames));
-			if (names.Any())
+			var staleObserverFields = new HashSet<string>(layout.Fields.Select(f => f.FieldName).Except(fieldNames));
+			if (staleObserverFields.Any())
 			{
 				var properties = await GetPropertiesAsync().ConfigureAwait(false);
 				// Field observers are kept only for fields that still appear in the selection
@@ -284,7 +284,7 @@ namespace SelriTix.Client
 				}
 			};
 
-			var fieldObserverDef = new FieldSelectionObserverDef
+			return new FieldSelectionObserverDef
 			{
 				FieldName = fieldName,
 				HyperCubeDef = new HyperCubeDef
@@ -292,7 +292,6 @@ namespace SelriTix.Client
 					Dimensions = new[] { dimension }
 				}
 			};
-			return fieldObserverDef;
 		}
 
 		public IEnumerable<NxCell> GetAllSelectedValues(string fieldName, int pageSize = 20)

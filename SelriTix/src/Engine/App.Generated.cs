@@ -92,7 +92,7 @@ namespace SelriTix.Engine
 		{
 			// qSuccess is read as a bool, so a false from the engine is returned to the caller
 			// rather than thrown.
-			return (bool) response.Result<bool>("qSuccess");
+			return response.Result<bool>("qSuccess");
 		}
 		public bool DestroyVariableByName(
 			[QixName("qName")]string name)
@@ -124,7 +124,7 @@ namespace SelriTix.Engine
 	
 		protected virtual bool OnDestroyVariableByNameAsync(Response response)
 		{
-			return (bool) response.Result<bool>("qSuccess");
+			return response.Result<bool>("qSuccess");
 		}
 		/// <summary>
 		/// Lookup by id and lookup by name both read the qReturn field, so they can share a parser
@@ -162,7 +162,7 @@ namespace SelriTix.Engine
 		{
 			// qReturn holds the object reference for the variable, and the cast yields the
 			// GenericVariable proxy built from it.
-			return (GenericVariable) response.Result<GenericVariable>("qReturn");
+			return response.Result<GenericVariable>("qReturn");
 		}
 		public GenericVariable GetVariableByName(
 			[QixName("qName")]string name)
@@ -194,7 +194,7 @@ namespace SelriTix.Engine
 	
 		protected virtual GenericVariable OnGetVariableByNameAsync(Response response)
 		{
-			return (GenericVariable) response.Result<GenericVariable>("qReturn");
+			return response.Result<GenericVariable>("qReturn");
 		}
 		/// <summary>
 		/// labels may be left out, in which case only the expression itself is checked.
@@ -372,7 +372,7 @@ namespace SelriTix.Engine
 	
 		protected virtual bool OnRemoveSessionAlternateStateAsync(Response response)
 		{
-			return (bool) response.Result<bool>("qSuccess");
+			return response.Result<bool>("qSuccess");
 		}
 		[QixName("CreateBookmark")]
 		public CreateGenericBookmarkResult CreateGenericBookmark(
@@ -457,7 +457,7 @@ namespace SelriTix.Engine
 		[QixName("DestroyBookmark")]
 		protected virtual bool OnDestroyGenericBookmarkAsync(Response response)
 		{
-			return (bool) response.Result<bool>("qSuccess");
+			return response.Result<bool>("qSuccess");
 		}
 		/// <summary>
 		/// GetBookmark returns a GenericBookmark proxy that is read from qReturn, in the same way
@@ -488,7 +488,7 @@ namespace SelriTix.Engine
 		[QixName("GetBookmark")]
 		protected virtual GenericBookmark OnGetGenericBookmarkAsync(Response response)
 		{
-			return (GenericBookmark) response.Result<GenericBookmark>("qReturn");
+			return response.Result<GenericBookmark>("qReturn");
 		}
 		/// <summary>
 		/// The plain apply returns only a bool, whereas ApplyAndVerifyBookmark gives back a
@@ -529,7 +529,7 @@ namespace SelriTix.Engine
 		[QixName("ApplyBookmark")]
 		protected virtual bool OnApplyGenericBookmarkAsync(Response response)
 		{
-			return (bool) response.Result<bool>("qSuccess");
+			return response.Result<bool>("qSuccess");
 		}
 		public BookmarkApplyAndVerifyResult ApplyAndVerifyBookmark(
 			[QixName("qId")]string id)
@@ -563,7 +563,7 @@ namespace SelriTix.Engine
 		{
 			// Unlike the other apply call, the result is read from the "qResult" field, so
 			// ApplyAndVerifyBookmark and ApplyGenericBookmark cannot share a parser.
-			return (BookmarkApplyAndVerifyResult) response.Result<BookmarkApplyAndVerifyResult>("qResult");
+			return response.Result<BookmarkApplyAndVerifyResult>("qResult");
 		}
 		[QixName("CloneBookmark")]
 		public string CloneGenericBookmark(
@@ -601,7 +601,7 @@ namespace SelriTix.Engine
 		protected virtual string OnCloneGenericBookmarkAsync(Response response)
 		{
 			// qCloneId is the id of the new bookmark; the source id passed in stays valid.
-			return (string) response.Result<string>("qCloneId");
+			return response.Result<string>("qCloneId");
 		}
 		public bool AddFieldFromExpression(
 			[QixName("qName")]string name,
@@ -640,7 +640,7 @@ namespace SelriTix.Engine
 	
 		protected virtual bool OnAddFieldFromExpressionAsync(Response response)
 		{
-			return (bool) response.Result<bool>("qSuccess");
+			return response.Result<bool>("qSuccess");
 		}
 		public string GetFieldOnTheFlyByName(
 			[QixName("qReadableName")]string readableName)
@@ -674,7 +674,7 @@ namespace SelriTix.Engine
 		{
 			// qName is the internal name of the field made on the fly, looked up by its readable
 			// name.
-			return (string) response.Result<string>("qName");
+			return response.Result<string>("qName");
 		}
 		/// <summary>
 		/// QixName here matches the C# name, so the engine method and the AwaitResponse label are
@@ -713,7 +713,7 @@ namespace SelriTix.Engine
 		protected virtual IEnumerable<NxInfo> OnGetAllInfosAsync(Response response)
 		{
 			// qInfos is read as a sequence of NxInfo entries.
-			return (IEnumerable<NxInfo>) response.Result<IEnumerable<NxInfo>>("qInfos");
+			return response.Result<IEnumerable<NxInfo>>("qInfos");
 		}
 		public void Resume()
 		{

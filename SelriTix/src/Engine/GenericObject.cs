@@ -308,12 +308,12 @@ namespace SelriTix.Engine
 		{
 			// The whole result object is read instead of only qReturn, because both qInfo and
 			// qReturn are needed to notify subclasses.
-			var jObject = response.Value<CreateChildResult<T>>(@"result");
+			var childResult = response.Value<CreateChildResult<T>>(@"result");
 			// the Id is dynamically generated on server. So we need the Object instance returned from server to get the Id. Then invoke DidCreateChild method.
-			DidCreateChild(jObject.Info, jObject.Return);
+			DidCreateChild(childResult.Info, childResult.Return);
 			// DidCreateChild runs before the child is returned to the caller, so subclass
 			// bookkeeping is complete by the time the task finishes.
-			return jObject.Return;
+			return childResult.Return;
 		}
 
 		/// <inheritdoc />
@@ -712,7 +712,7 @@ namespace SelriTix.Engine
 			// Duplication takes two round trips. The first creates an empty object of the
 			// requested id and type; the second copies this object's properties into it. The same
 			// asyncHandle is passed to both requests.
-			var newGo = Session.App.CreateGenericObjectAsync(asyncHandle, new GenericObjectProperties()
+			var createTask = Session.App.CreateGenericObjectAsync(asyncHandle, new GenericObjectProperties()
 			{
 				Info = new NxInfo
 				{
@@ -725,7 +725,7 @@ namespace SelriTix.Engine
 			// so the copy never runs and the returned task faults. Unwrap is needed because the
 			// continuation returns a task of its own: without it, callers would be handed a task
 			// of a task and would see the result of the create step only, not the copy.
-			return newGo.ContinueWith(task => task.Result.Return.CopyFromAsync(asyncHandle, Id)).Unwrap();
+			return createTask.ContinueWith(task => task.Result.Return.CopyFromAsync(asyncHandle, Id)).Unwrap();
 		}
 
 		/// <summary>
@@ -870,12 +870,12 @@ namespace SelriTix.Engine
 			// ConfigureAwait(false) keeps the continuation off the caller's context, so the
 			// blocking wrapper GetAllHyperCubePagers does not deadlock on a single-threaded
 			// context.
-			var definitionPaths = await GetPropertiesAsync().ConfigureAwait(false);
-			var samples = await definitionPaths.GetLayoutableDefPathsAsync().ConfigureAwait(false);
+			var properties = await GetPropertiesAsync().ConfigureAwait(false);
+			var defPaths = await properties.GetLayoutableDefPathsAsync().ConfigureAwait(false);
 			// The query is built lazily over the defpaths read above. Every enumeration creates
 			// fresh HyperCubePager instances. Only paths that end exactly with "qHyperCubeDef" are
 			// included, and the match is case-sensitive.
-			return from p in samples
+			return from p in defPaths
 						  where p.EndsWith("qHyperCubeDef")
 						  select GetHyperCubePager(p);
 		}

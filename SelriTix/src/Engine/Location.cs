@@ -13,7 +13,7 @@ namespace SelriTix.Engine
         public static ILocation LocalDesktop(int port = 4848)
         {
             ILocation loc = FromUri("http://127.0.0.1");
-            (loc as JsonRpc.ILocation).AsDirectConnectionToPersonalEdition(port);
+            loc.AsDirectConnectionToPersonalEdition(port);
             return loc;
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using SelriTix.JsonRpc;
-using InstanceId = System.String;
 namespace SelriTix.Engine
 {
     public static class LocationExtensions
@@ -88,9 +87,9 @@ namespace SelriTix.Engine
         {
             using (IHub hub = location.Hub())
             {
-                string appName = appIdentifier.AppName;
-                appName = hub.IsDesktopMode() ? AddEndingIfMissing(appName, ".qvf") : appIdentifier.AppId;
-                return hub.DestroyApp(appName);
+                string appNameOrId = appIdentifier.AppName;
+                appNameOrId = hub.IsDesktopMode() ? AddEndingIfMissing(appNameOrId, ".qvf") : appIdentifier.AppId;
+                return hub.DestroyApp(appNameOrId);
             }
         }
 
@@ -215,8 +214,7 @@ namespace SelriTix.Engine
         public static async Task<IApp> AppAsync(this ILocation location, AsyncHandle asyncHandle, IAppIdentifier appIdentifier, ISession session = null, bool noData = false)
         {
             if (session == null) session = Session.WithApp(appIdentifier);
-            var h = await HubAsync(location, session).ConfigureAwait(false);
-            var hub = h;
+            var hub = await HubAsync(location, session).ConfigureAwait(false);
             return await hub.DisposeOnErrorAsync(() => hub.OpenAppAsync(asyncHandle, appIdentifier.AppId, noData: noData)).ConfigureAwait(false);
         }
 

@@ -25,7 +25,7 @@ namespace SelriTix.Client.Visualizations
 			{
 				// The cast throws InvalidCastException if the base layout is not a
 				// CombochartLayout.
-				return (CombochartLayout)(object) base.Layout;
+				return (CombochartLayout)base.Layout;
 			}
 		}
 		public HyperCubePager HyperCubePager

@@ -11,14 +11,14 @@ namespace SelriTix.Engine.Extensions
 		/// </summary>
 		public static Uri SingleUrl(this IGenericObject genericObject, VisualizationOptions options = VisualizationOptions.None, CallbackOptions callback = CallbackOptions.None)
 		{
-			GenericObject obj = (GenericObject)(object)genericObject;
+			GenericObject obj = (GenericObject)genericObject;
 			string sessionToken = obj.Session.SessionToken;
 			string id = genericObject.Layout.Info.Id;
 			Uri serverUri = obj.Session.ServerUri;
-			string makeUrl = MakeUrl(obj.Session.Session.AppIdentifier, options, callback, sessionToken);
-			makeUrl = makeUrl + ((genericObject.Layout.Info.Type == "sheet") ? "&sheet=" : "&obj=") + id;
+			string path = MakeUrl(obj.Session.Session.AppIdentifier, options, callback, sessionToken);
+			path = path + ((genericObject.Layout.Info.Type == "sheet") ? "&sheet=" : "&obj=") + id;
 			bool secure = serverUri.Scheme.ToLower() == "wss" || serverUri.Scheme.ToLower() == "https";
-			return new Uri(string.Format("http{0}://{1}{2}{3}", secure ? "s" : "", serverUri.Host, secure ? "" : (":" + serverUri.Port.ToString()), makeUrl));
+			return new Uri(string.Format("http{0}://{1}{2}{3}", secure ? "s" : "", serverUri.Host, secure ? "" : (":" + serverUri.Port.ToString()), path));
 		}
 
 		/// <summary>
@@ -40,8 +40,8 @@ namespace SelriTix.Engine.Extensions
 			{
 				using (IApp app = location.ActiveApp(appIdentifier, session))
 				{
-					NxInfo info2 = app.GetGenericObject(objectIdentifier).GetInfo();
-					path = path + ((info2.Type == "sheet") ? "&sheet=" : "&obj=") + objectIdentifier;
+					NxInfo info = app.GetGenericObject(objectIdentifier).GetInfo();
+					path = path + ((info.Type == "sheet") ? "&sheet=" : "&obj=") + objectIdentifier;
 				}
 			}
 			// This comparison is case-sensitive, unlike the GenericObject overload.
@@ -55,32 +55,32 @@ namespace SelriTix.Engine.Extensions
 		/// </summary>
 		private static string MakeUrl(IAppIdentifier appIdentifier, VisualizationOptions options, CallbackOptions callback, string sessionToken)
 		{
-			string text = "/single?appid=" + Uri.EscapeDataString(appIdentifier.AppId);
+			string url = "/single?appid=" + Uri.EscapeDataString(appIdentifier.AppId);
 			if (options != VisualizationOptions.None)
 			{
-				text = text + "&opt=" + string.Join(", ", options.ToString());
-				text = text.Replace("CurrentSelection", "currsel");
-				text = text.Replace("Debug", "debug");
-				text = text.Replace("NoAnimate", "noanimate");
+				url = url + "&opt=" + string.Join(", ", options.ToString());
+				url = url.Replace("CurrentSelection", "currsel");
+				url = url.Replace("Debug", "debug");
+				url = url.Replace("NoAnimate", "noanimate");
 			}
 			if (callback != CallbackOptions.None)
 			{
-				text = text + "&callback=" + callback.ToString();
-				text = text.Replace("InternetExplorer", "test");
-				text = text.Replace("Others", "external");
+				url = url + "&callback=" + callback.ToString();
+				url = url.Replace("InternetExplorer", "test");
+				url = url.Replace("Others", "external");
 			}
-			string text2 = sessionToken;
+			string identity = sessionToken;
 			// Only the text after the last "/identity/" is sent, e.g. "a/identity/bob" appends
 			// "&identity=bob". Without that marker no identity is added.
 			if (sessionToken != null && sessionToken.Contains("/identity/"))
 			{
-				text2 = sessionToken.Split(new string[1]
+				identity = sessionToken.Split(new string[1]
 				{
 					"/identity/"
 				}, StringSplitOptions.None).Last();
-				text = text + "&identity=" + text2;
+				url = url + "&identity=" + identity;
 			}
-			return text;
+			return url;
 		}
 
 		/// <summary>
