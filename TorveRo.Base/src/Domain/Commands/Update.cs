@@ -65,19 +65,19 @@ namespace TorveRo.Base.Domain.Commands
 
 		protected override UpdateReturn DoExecute(UpdateArgs args)
 		{
-			string uploaderFullPath = Path.Combine(AppContext.BaseDirectory, "TorveRo.Updater.exe");
-			string uploaderRenameFullPath = Path.Combine(AppContext.BaseDirectory, "TorveRo.Updater.ex_");
+			string updaterFullPath = Path.Combine(AppContext.BaseDirectory, "TorveRo.Updater.exe");
+			string updaterRenamedFullPath = Path.Combine(AppContext.BaseDirectory, "TorveRo.Updater.ex_");
 
 			Directory.SetCurrentDirectory(AppContext.BaseDirectory);
 			Environment.CurrentDirectory = AppContext.BaseDirectory;
 
-			if (File.Exists(uploaderRenameFullPath))
+			if (File.Exists(updaterRenamedFullPath))
 			{
-				if (File.Exists(uploaderFullPath))
+				if (File.Exists(updaterFullPath))
 				{
 					try
 					{
-						File.Delete(uploaderFullPath);
+						File.Delete(updaterFullPath);
 					}
 					catch (Exception ex)
 					{
@@ -87,7 +87,7 @@ namespace TorveRo.Base.Domain.Commands
 
 				try
 				{
-					File.Move(uploaderRenameFullPath, uploaderFullPath);
+					File.Move(updaterRenamedFullPath, updaterFullPath);
 					Runtime.Log.Info("Updater updated!");
 				}
 				catch (Exception ex)
@@ -96,33 +96,30 @@ namespace TorveRo.Base.Domain.Commands
 				}
 			}
 
-			var args2 = AssemblyUtils.GetTorveRoAssembly().GetName().Version.ToString();
-			vAtual = new global::System.Version(args2);
+			var updaterArguments = AssemblyUtils.GetTorveRoAssembly().GetName().Version.ToString();
+			vAtual = new global::System.Version(updaterArguments);
 			vSite = GetSiteVersion();
 
-			var shouldExecuteUpload = false;
+			var shouldRunUpdater = false;
 
 			switch (args.Option)
 			{
 				case UpdateArgs.UpdateOption.Default:
 					if (vSite > vAtual)
 					{
-						var download = DownloadTorveRo();
-						args2 = $"extract {download}";
+						updaterArguments = $"extract {DownloadTorveRo()}";
 						UpdateDriver();
 					}
-					shouldExecuteUpload = true;
+					shouldRunUpdater = true;
 					break;
 
 				case UpdateArgs.UpdateOption.Download:
-					var download2 = DownloadTorveRo();
-					args2 = $"download {download2}";
+					updaterArguments = $"download {DownloadTorveRo()}";
 					break;
 
 				case UpdateArgs.UpdateOption.Client:
-					var download3 = DownloadTorveRo();
-					args2 = $"extract {download3}";
-					shouldExecuteUpload = true;
+					updaterArguments = $"extract {DownloadTorveRo()}";
+					shouldRunUpdater = true;
 					break;
 
 				case UpdateArgs.UpdateOption.Driver:
@@ -130,14 +127,13 @@ namespace TorveRo.Base.Domain.Commands
 					break;
 
 				case UpdateArgs.UpdateOption.Force:
-					var download4 = DownloadTorveRo();
-					args2 = $"extract {download4}";
+					updaterArguments = $"extract {DownloadTorveRo()}";
 					UpdateDriver();
-					shouldExecuteUpload = true;
+					shouldRunUpdater = true;
 					break;
 			}
 
-			if (!shouldExecuteUpload)
+			if (!shouldRunUpdater)
 			{
 				return new UpdateReturn
 				{
@@ -146,10 +142,10 @@ namespace TorveRo.Base.Domain.Commands
 				};
 			}
 
-			Runtime.Log.Debug("Executing update args: " + args2);
+			Runtime.Log.Debug("Executing update args: " + updaterArguments);
 
-			ProcessStartInfo startInfo = new ProcessStartInfo(uploaderFullPath);
-			startInfo.Arguments = args2;
+			ProcessStartInfo startInfo = new ProcessStartInfo(updaterFullPath);
+			startInfo.Arguments = updaterArguments;
 			startInfo.CreateNoWindow = false;
 			startInfo.UseShellExecute = true;
 			startInfo.RedirectStandardError = false;
@@ -162,7 +158,7 @@ namespace TorveRo.Base.Domain.Commands
 			return new UpdateReturn();
 		}
 
-		private static void AddUserAgentToWebClient(HttpClient client)
+		private static void AddUserAgent(HttpClient client)
 		{
 			// Adiciona UserAgent
 			client.DefaultRequestHeaders.Add("User-Agent", "TorveRo.Updater/" + AssemblyUtils.GetTorveRoAssembly().ImageRuntimeVersion);
@@ -170,22 +166,22 @@ namespace TorveRo.Base.Domain.Commands
 
 		private global::System.Version GetSiteVersion()
 		{
-			string empty = "999.9.9.9";
-			using (var web = new HttpClient())
+			string siteVersionText = "999.9.9.9";
+			using (var client = new HttpClient())
 			{
 				// Adiciona UserAgent
-				AddUserAgentToWebClient(web);
+				AddUserAgent(client);
 				// Adiciona suporte ao TLS12
 				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
 				try
 				{
-					empty = DownloadString(web, new Uri(TorveRoVerUrl));
+					siteVersionText = DownloadString(client, new Uri(TorveRoVerUrl));
 				}
 				catch { }
 			}
 
-			return global::System.Version.TryParse(empty, out var site) ? site : new global::System.Version("999.9.9.9");
+			return global::System.Version.TryParse(siteVersionText, out var site) ? site : new global::System.Version("999.9.9.9");
 		}
 
 		public void DownloadFile(HttpClient client, Uri uri, string FileName)
@@ -212,15 +208,11 @@ namespace TorveRo.Base.Domain.Commands
 
 		public string DownloadString(HttpClient client, Uri uri)
 		{
-			string response = string.Empty;
-
 			using (HttpResponseMessage responseMessage = client.GetAsync(uri).Result)
 			using (HttpContent content = responseMessage.Content)
 			{
-				response = content.ReadAsStringAsync().Result;
+				return content.ReadAsStringAsync().Result;
 			}
-
-			return response;
 		}
 
 		private string DownloadTorveRo()
@@ -229,14 +221,14 @@ namespace TorveRo.Base.Domain.Commands
 
 			string downloadTempFile = $"download_{DateTime.Now:yyyyMMddhhmmss}.zip";
 
-			using (var web = new HttpClient())
+			using (var client = new HttpClient())
 			{
 				// Adiciona UserAgent
-				AddUserAgentToWebClient(web);
+				AddUserAgent(client);
 				// Adiciona suporte ao TLS12
 				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-				DownloadFile(web, new Uri(TorveRoZipUrl), downloadTempFile);
+				DownloadFile(client, new Uri(TorveRoZipUrl), downloadTempFile);
 			}
 
 			Runtime.Log.Info("Downloading torvero... Done!");
@@ -276,8 +268,7 @@ namespace TorveRo.Base.Domain.Commands
 
 		private void UpdateDriver()
 		{
-			var wd = new TorveRo.Base.Infra.Helpers.WebDriver(Runtime);
-			wd.UpdateChromeWebdriver();
+			new TorveRo.Base.Infra.Helpers.WebDriver(Runtime).UpdateChromeWebdriver();
 		}
 	}
 }

@@ -94,16 +94,16 @@ public abstract class BaseCommand<TResult, TArgs> : IBaseCommand
         {
             // When no result is produced, one is built through TResult's parameterless
             // constructor, which may be non-public. Throws if there is none.
-            var exParameterLess = ReturnType.GetConstructors(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public)
+            var parameterlessConstructor = ReturnType.GetConstructors(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public)
                 .FirstOrDefault(i => i.GetParameters().Length == 0)
                 ?? throw new MissingMethodException("No default constructor found for " + ReturnType.Name);
 
-            if (exParameterLess.Invoke(null) is not TResult newEx)
+            if (parameterlessConstructor.Invoke(null) is not TResult emptyResult)
             {
                 throw new InvalidCastException("Invalid cast return type " + ReturnType.Name);
             }
 
-            toReturn = newEx;
+            toReturn = emptyResult;
 
             // A null result with no exception still counts as a failure.
             if (LastError == null)

@@ -15,9 +15,9 @@ namespace TorveRo.Base.Infra.Helpers
     {
         private RuntimeParams runtime;
 
-        public WebDriver(RuntimeParams rtime)
+        public WebDriver(RuntimeParams runtime)
         {
-            runtime = rtime;
+            this.runtime = runtime;
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace TorveRo.Base.Infra.Helpers
 
             // Parsed before "Latest" replaces the string, so an unknown local version stays null
             // and never gets parsed as "Latest".
-            var myChromeVersion = String.IsNullOrEmpty(chromeVersion) ? null : new Version(chromeVersion);
+            var localChromeVersion = String.IsNullOrEmpty(chromeVersion) ? null : new Version(chromeVersion);
 
             if (String.IsNullOrEmpty(chromeVersion))
             {
@@ -71,7 +71,7 @@ namespace TorveRo.Base.Infra.Helpers
 
             bool canExecute = true;
 
-            WebDriverManager.DriverManager drive_manager = null;
+            WebDriverManager.DriverManager driverManager = null;
 
             // At most two attempts: the exact local version, then "Latest" after any failure. A
             // second failure stops the loop and leaves driverPath as "NOT UPDATED".
@@ -79,8 +79,8 @@ namespace TorveRo.Base.Infra.Helpers
             {
                 try
                 {
-                    drive_manager = new WebDriverManager.DriverManager();
-                    driverPath = drive_manager.SetUpDriver(new WebDriverManager.DriverConfigs.Impl.ChromeConfig(), chromeVersion, WebDriverManager.Helpers.Architecture.Auto);
+                    driverManager = new WebDriverManager.DriverManager();
+                    driverPath = driverManager.SetUpDriver(new WebDriverManager.DriverConfigs.Impl.ChromeConfig(), chromeVersion, WebDriverManager.Helpers.Architecture.Auto);
                     runtime.Log.Info("ChromeDrive updated for " + chromeVersion);
                     canExecute = false;
                 }
@@ -104,12 +104,12 @@ namespace TorveRo.Base.Infra.Helpers
 
             Version webdriverVersion = GetWebdriverVersion(driverPath);
 
-            runtime.Log.Debug("Webdriver version: " + webdriverVersion?.ToString() + " - Local Chrome version: " + myChromeVersion?.ToString());
+            runtime.Log.Debug("Webdriver version: " + webdriverVersion?.ToString() + " - Local Chrome version: " + localChromeVersion?.ToString());
 
-            // A null myChromeVersion compares as less than any Version, so with no Chrome detected
+            // A null localChromeVersion compares as less than any Version, so with no Chrome detected
             // a found driver version still triggers the Chrome install.
-            if(drive_manager!=null)
-            if (webdriverVersion != null && myChromeVersion < webdriverVersion)
+            if(driverManager!=null)
+            if (webdriverVersion != null && localChromeVersion < webdriverVersion)
             {
                 runtime.Log.Debug("Updating Local Chrome");
                 UpdateLocalChrome();
@@ -192,7 +192,7 @@ namespace TorveRo.Base.Infra.Helpers
         /// Update failures are only logged, so the driver is still created with whatever binary is
         /// already available.
         /// </summary>
-        internal ChromeDriver GetChromeWebdriver(ChromeDriverService defaultService, ChromeOptions options, TimeSpan timeSpan)
+        internal ChromeDriver GetChromeWebdriver(ChromeDriverService service, ChromeOptions options, TimeSpan commandTimeout)
         {
             try
             {
@@ -203,7 +203,7 @@ namespace TorveRo.Base.Infra.Helpers
                 runtime.Log.Debug("Error updating ChromeWebdriver. " + ex.Message);
             }
 
-            return new ChromeDriver(defaultService, options, timeSpan);
+            return new ChromeDriver(service, options, commandTimeout);
         }
 
         /// <summary>
