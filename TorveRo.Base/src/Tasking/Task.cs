@@ -131,7 +131,7 @@ public class Task : AddTaskArgs
         if (!string.IsNullOrEmpty(SetVariableValue))
         {
             //=überschrift='mytext=asd'
-            var varv = SetVariableValue;
+            var variableAssignment = SetVariableValue;
             if (SetVariableValue.StartsWith("="))
             {
                 //evaluete Bu String müssen ' davor und am Ende sein
@@ -140,7 +140,7 @@ public class Task : AddTaskArgs
                     // A leading '=' makes the setting an app expression; its text result must
                     // itself have the form "name=value". If evaluation throws, the raw setting,
                     // including its leading '=', is split instead.
-                    varv = _app.EvalExpression(SetVariableValue).Text;
+                    variableAssignment = _app.EvalExpression(SetVariableValue).Text;
                 }
                 catch (Exception ex)
                 {
@@ -148,13 +148,13 @@ public class Task : AddTaskArgs
                 }
             }
 
-            var varvQs = varv.Split('=');
+            var assignmentParts = variableAssignment.Split('=');
 
-            var varname = varvQs[0];
+            var varname = assignmentParts[0];
             // Only the first '=' separates name from value, so the value may itself contain '=';
             // "x=a=b" sets x to "a=b". With no '=' at all, IndexOf gives -1 and the whole string
             // becomes the value as well as the name.
-            var varvalue = varv[(varv.IndexOf('=') + 1)..];
+            var varvalue = variableAssignment[(variableAssignment.IndexOf('=') + 1)..];
 
             _runtime.Log.Info($"Setting variable value. Variable='{varname}' Value='{varvalue}'");
             _app.SetVariableValue(varname, varvalue);
@@ -219,15 +219,15 @@ public class Task : AddTaskArgs
             // Several selections are separated by tab characters, each "field=value", and they are
             // applied in order. The first one that fails stops the task with the messages gathered
             // so far, which is still an empty list at this point.
-            var fieldSel = SelectionExpression.Split('\t');
+            var selections = SelectionExpression.Split('\t');
             
-            for (int i = 0; i < fieldSel.Length; i++)
+            for (int i = 0; i < selections.Length; i++)
             {
-                var field_name_ia = fieldSel[i].Split('=');
-                var field_name = field_name_ia[0];
+                var selectionParts = selections[i].Split('=');
+                var field_name = selectionParts[0];
                 // Same split rule as SetVariableValue: the name ends at the first '=', and the
                 // rest, with any further '=', is the value.
-                var field_value = fieldSel[i][(fieldSel[i].IndexOf('=') + 1)..];
+                var field_value = selections[i][(selections[i].IndexOf('=') + 1)..];
 
                 if (!_app.MakeFieldSelection(field_name, field_value))
                 {
@@ -250,10 +250,10 @@ public class Task : AddTaskArgs
 
             var counter = 0;
             var countermax = distinctValues.Length;
-            foreach (var varname in distinctValues)
+            foreach (var loopValue in distinctValues)
             {
                 _runtime.Log.Info($"Message loop {++counter}/{countermax}. ");
-                var msg = GetMessage(varname);
+                var msg = GetMessage(loopValue);
                 if (msg is not null)
                     messages.Add(msg);
             }
@@ -369,10 +369,10 @@ public class Task : AddTaskArgs
             _app.UnlockField(LoopField);
             // The third argument is passed only here, for the loop value. A failed selection skips
             // this message without stopping the loop.
-            var selmad = _app.MakeFieldSelection(LoopField, loopFieldValue, true);
+            var selectionMade = _app.MakeFieldSelection(LoopField, loopFieldValue, true);
             _app.LockField(LoopField);
 
-            if (!selmad)
+            if (!selectionMade)
             {
                 _runtime.Log.Info(
                     $"Loop selection could not be made:{LoopField}={loopFieldValue}. Message not generated! ");
@@ -382,8 +382,7 @@ public class Task : AddTaskArgs
 
         if (!string.IsNullOrEmpty(Message_SendExpression))
         {
-            var exp = Message_SendExpression;
-            _runtime.Log.Debug("Message_SendExpression to evaluate: " + exp);
+            _runtime.Log.Debug("Message_SendExpression to evaluate: " + Message_SendExpression);
 
             var eval = _app.EvalExpression(Message_SendExpression);
             if (eval.IsNumeric)
@@ -422,12 +421,12 @@ public class Task : AddTaskArgs
 
                 // The minute-level timestamp alone can repeat within a loop. The random suffix and
                 // the object id keep temp file names distinct across loop iterations and objects.
-                var filename = DateTime.Now.ToString("yyyyMMddHHmm") + "_" + RandomUtils.GetString(6);
-                var objfile = objId + "_" + filename + "." + CreateFile_ObjType;
+                var uniqueSuffix = DateTime.Now.ToString("yyyyMMddHHmm") + "_" + RandomUtils.GetString(6);
+                var objfile = objId + "_" + uniqueSuffix + "." + CreateFile_ObjType;
                 objfile = Path.Combine(_runtime.Locale.TempFolder, objfile);
 
-                var obj = _app.ExportObject(objId, this, objfile);
-                if (!obj.Success)
+                var exportResult = _app.ExportObject(objId, this, objfile);
+                if (!exportResult.Success)
                 {
                     _runtime.Log.Error("Error exporting obj (" + objId + ")");
                     // A failed object is left out of the file list and the other objects are still
@@ -454,8 +453,8 @@ public class Task : AddTaskArgs
                     _runtime.FileUtils.WriteToFile(objfile, htmlContent);
                 }
 
-                var taskname = new FileInfo(objfile);
-                msg.TaskFile.Add(taskname);
+                var exportedFile = new FileInfo(objfile);
+                msg.TaskFile.Add(exportedFile);
             }
 
             // Merging needs at least two files; it also returns the list unchanged for non-PDF
@@ -475,9 +474,9 @@ public class Task : AddTaskArgs
                     // A new GUID per copy keeps copies unique in the target folder. The loop value
                     // prefix is sanitized together with the GUID because field values may hold
                     // characters not allowed in file names.
-                    var fileName2 = prefix + Guid.NewGuid() + file.Extension;
-                    fileName2 = PathUtils.SanatizeFileName(fileName2);
-                    var destFile = Path.Combine(CreateFile_CopyFileTo, fileName2);
+                    var copyFileName = prefix + Guid.NewGuid() + file.Extension;
+                    copyFileName = PathUtils.SanatizeFileName(copyFileName);
+                    var destFile = Path.Combine(CreateFile_CopyFileTo, copyFileName);
                     File.Copy(file.FullName, destFile);
                     _runtime.Log.Debug("File: " + destFile + " saved");
                 }
@@ -500,9 +499,9 @@ public class Task : AddTaskArgs
     private string CustomizeHtml(string htmlContent, string objId)
     {
         _runtime.Log.Debug("Customizing html object: " + objId + "...");
-        var customiziedHtml = _runtime.HtmlCustomizerRunner.Customize(CreateFile_CustomizeHtml, objId, htmlContent);
+        var customizedHtml = _runtime.HtmlCustomizerRunner.Customize(CreateFile_CustomizeHtml, objId, htmlContent);
         _runtime.Log.Debug("Customizing html object: " + objId + "... Done!");
-        return customiziedHtml;
+        return customizedHtml;
     }
 
     private string MergeInlineCss(string htmlContent)
@@ -565,18 +564,18 @@ public class Task : AddTaskArgs
 
         _runtime.Log.Debug("Removing all style tags from source html");
 
-        var nodes = doc.DocumentNode.SelectNodes("//@style");
-        if (nodes != null)
-            foreach (var node in nodes)
+        var styledNodes = doc.DocumentNode.SelectNodes("//@style");
+        if (styledNodes != null)
+            foreach (var node in styledNodes)
             {
                 node.Attributes["style"].Remove();
             }
 
         _runtime.Log.Debug("Removing all class tags from source html");
 
-        var nodes2 = doc.DocumentNode.SelectNodes("//@class");
-        if (nodes2 != null)
-            foreach (var node in nodes2)
+        var classedNodes = doc.DocumentNode.SelectNodes("//@class");
+        if (classedNodes != null)
+            foreach (var node in classedNodes)
             {
                 node.Attributes["class"].Remove();
             }

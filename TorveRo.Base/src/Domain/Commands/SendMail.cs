@@ -71,7 +71,7 @@ namespace TorveRo.Base.Domain.Commands
 
             Runtime.Log.Debug($"Connected to mail server: {mailConfig.Host}");
             bool reconnect = false;
-            int qtdQtdPerMinute = 0;
+            int sentInCurrentMinute = 0;
             Stopwatch sw = new Stopwatch();
             if (mailConfig.QtdPerMinute > 0)
             {
@@ -131,8 +131,8 @@ namespace TorveRo.Base.Domain.Commands
                     bool destinationOk = true;
                     try
                     {
-                        MailAddress ma = new MailAddress(mailTo);
-                        mailTo = ma.Address;
+                        MailAddress parsedAddress = new MailAddress(mailTo);
+                        mailTo = parsedAddress.Address;
                     }
                     catch
                     {
@@ -157,15 +157,15 @@ namespace TorveRo.Base.Domain.Commands
                         {
                             mailMessage.To.Add(new MailboxAddress(mailTo, mailTo));
                         }
-                        catch (Exception ex2)
+                        catch (Exception addError)
                         {
                             wasError = true;
                             string err = $"Error adding destination: '{mailTo}'";
-                            string message2 = $"Error Message: {ex2.Message}";
+                            string errorDetail = $"Error Message: {addError.Message}";
 
-                            LastError = new Exception($"{err}. {message2}");
+                            LastError = new Exception($"{err}. {errorDetail}");
                             Runtime.Log.Info(err);
-                            Runtime.Log.Info(message2);
+                            Runtime.Log.Info(errorDetail);
                             errorFound = true;
                         }
                     }
@@ -179,8 +179,7 @@ namespace TorveRo.Base.Domain.Commands
                 if (!errorFound)
                 {
                     mailMessage.Subject = message.Subject;
-                    var body = message.MessageBody;
-                    var builder = new BodyBuilder { HtmlBody = body };
+                    var builder = new BodyBuilder { HtmlBody = message.MessageBody };
 
                     // Files are handled by extension: .png becomes an inline image added after the
                     // body, .html text is added to the body, and anything else is attached. The
@@ -222,15 +221,15 @@ namespace TorveRo.Base.Domain.Commands
                         //Some mail services limit the # of emails per minute
                         double milisecondsToFinishThisMinute = TimeSpan.FromMinutes(1).TotalMilliseconds - sw.Elapsed.TotalMilliseconds;
                         // Once the minute has passed, a new window starts with its count at zero.
-                        if (milisecondsToFinishThisMinute <= 0) { sw.Restart(); qtdQtdPerMinute = 0; }
-                        if (qtdQtdPerMinute >= mailConfig.QtdPerMinute && milisecondsToFinishThisMinute > 0)
+                        if (milisecondsToFinishThisMinute <= 0) { sw.Restart(); sentInCurrentMinute = 0; }
+                        if (sentInCurrentMinute >= mailConfig.QtdPerMinute && milisecondsToFinishThisMinute > 0)
                         {
                             //Add a margin of security
                             milisecondsToFinishThisMinute = milisecondsToFinishThisMinute + (milisecondsToFinishThisMinute * 0.20);
                             Runtime.Log.Info($"Sleeping for {TimeSpan.FromMilliseconds(milisecondsToFinishThisMinute).TotalSeconds:0} seconds to wait sending next email.");
                             Thread.Sleep(Convert.ToInt32(milisecondsToFinishThisMinute));
                             sw.Restart();
-                            qtdQtdPerMinute = 0;
+                            sentInCurrentMinute = 0;
                         }
                     }
 
@@ -239,7 +238,7 @@ namespace TorveRo.Base.Domain.Commands
                     {
                         mail.Send(mailMessage);
                         // Only successful sends count toward the per-minute limit.
-                        qtdQtdPerMinute++;
+                        sentInCurrentMinute++;
                         Runtime.Log.Info(messageLog + " sent");
                     }
                     catch (Exception e)
