@@ -38,7 +38,7 @@ namespace TorveRo.Base.Config
 
             // CreateFolders
             var baseFolder = Path.Combine(AppData, "env", "default");
-            JsonObject myNodes = new()
+            JsonObject config = new()
             {
                 ["default"] = new JsonObject
                 {
@@ -54,10 +54,10 @@ namespace TorveRo.Base.Config
                 }
             };
 
-            var def = myNodes["default"]?.AsObject();
-            if (def != null)
+            var defaultFolders = config["default"]?.AsObject();
+            if (defaultFolders != null)
             {
-                foreach (var item in def.ToArray().Where(i => i.Key != "encoding"))
+                foreach (var item in defaultFolders.ToArray().Where(i => i.Key != "encoding"))
                 {
                     if (!Directory.CreateDirectory(item.Value.GetValue<string>()).Exists)
                     {
@@ -70,7 +70,7 @@ namespace TorveRo.Base.Config
                 throw new InvalidDataException("Configs folder can't be created");
             }
 
-            var output = myNodes.ToJsonString(new()
+            var output = config.ToJsonString(new()
             {
                 PropertyNamingPolicy = JsonNamingPolicy.CamelCase,
                 WriteIndented = true
@@ -81,12 +81,12 @@ namespace TorveRo.Base.Config
 
         public static Dictionary<string, string> GetFolders(string envName = "default")
         {
-            var jsonString = File.ReadAllBytes(ConfigFile);
-            var jsonNodes = JsonNode.Parse(jsonString, new() { PropertyNameCaseInsensitive = false });
-            var configVarEnv = jsonNodes?["default"]?.AsObject().ToArray();
-            return configVarEnv == null
+            var jsonBytes = File.ReadAllBytes(ConfigFile);
+            var jsonNodes = JsonNode.Parse(jsonBytes, new() { PropertyNameCaseInsensitive = false });
+            var envEntries = jsonNodes?["default"]?.AsObject().ToArray();
+            return envEntries == null
                 ? throw new InvalidCastException($"Env config {envName} cannot be read")
-                : configVarEnv.ToDictionary(item => item.Key, item => item.Value.GetValue<string>());
+                : envEntries.ToDictionary(item => item.Key, item => item.Value.GetValue<string>());
         }
     }
 }

@@ -53,9 +53,9 @@ public sealed class Compile : BaseCommand<CompileReturn, CompileArgs>
         var directories = Directory.GetDirectories(Runtime.Locale.MyHtmlCustomizers).ToList();
         directories.Insert(0, Runtime.Locale.MyHtmlCustomizers);
 
-        foreach (var filesFromIndividualFolder in directories)
+        foreach (var folder in directories)
         {
-            allFiles.AddRange(Directory.GetFiles(filesFromIndividualFolder, "*.cs"));
+            allFiles.AddRange(Directory.GetFiles(folder, "*.cs"));
         }
 
         _compileReturn.Informations.Add(
@@ -155,9 +155,9 @@ public sealed class Compile : BaseCommand<CompileReturn, CompileArgs>
         var parseOptions = CSharpParseOptions.Default
             .WithLanguageVersion(LanguageVersion.CSharp11);
 
-        var libraryFile = CSharpSyntaxTree.ParseText(sourceCode, options: parseOptions);
+        var syntaxTree = CSharpSyntaxTree.ParseText(sourceCode, options: parseOptions);
 
-        var fileName = Path.GetFileName(filePath).Replace(".cs", "");
+        var assemblyName = Path.GetFileName(filePath).Replace(".cs", "");
 
         var outputFileName = filePath.Replace(".cs", ".dll");
 
@@ -169,7 +169,7 @@ public sealed class Compile : BaseCommand<CompileReturn, CompileArgs>
             assemblyIdentityComparer: AssemblyIdentityComparer.Default,
             optimizationLevel: OptimizationLevel.Release);
 
-        var compilation = CSharpCompilation.Create(fileName, new[] { libraryFile }, references
+        var compilation = CSharpCompilation.Create(assemblyName, new[] { syntaxTree }, references
             , options);
 
         using var assemblyStream = new FileStream(outputFileName, FileMode.Create);

@@ -30,11 +30,10 @@ namespace TorveRo.Base.Domain.Commands
 
             Runtime.Log.Info($"End of listing ({schedules.Count} schedules)");
 
-            ListSchedulesReturn ret = new()
+            return new ListSchedulesReturn
             {
                 Schedules = schedules,
             };
-            return ret;
         }
     }
 

@@ -43,11 +43,10 @@ namespace TorveRo.Base.Domain.Commands
                 .ToArray();
 
 
-            ListServersReturn ret = new()
+            return new ListServersReturn
             {
                 Servers = servers
             };
-            return ret;
         }
     }
 

@@ -24,7 +24,7 @@ namespace TorveRo.Base.Domain.Commands
             var tasks = Runtime.FileUtils.ReadFromDirectory<AddTaskArgs>(Runtime.Locale.ConfigFolder)
                 .Select(i =>
                 {
-                    var res = new TaskDto
+                    return new TaskDto
                     {
                         TaskFile = Path.GetFileName(i.FilePath),
                         AppId = i.Data.AppId,
@@ -50,15 +50,12 @@ namespace TorveRo.Base.Domain.Commands
                         Message_To = i.Data.Message_To,
                         Message_Subject = i.Data.Message_Subject,
                     };
-
-                    return res;
                 });          
 
-            var ret = new ListTasksResult
+            return new ListTasksResult
             {
                 Data = tasks
             };
-            return ret;
 
         }
     }

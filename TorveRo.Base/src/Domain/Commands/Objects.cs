@@ -73,35 +73,35 @@ public class Objects : BaseCommand<ObjectsReturn, ObjectsArgs>
                 // per file. The checks stay separate so that an entry with combined flags would be
                 // read once per flag.
                 if (file.Type.HasFlag(ObjectsArgs.ObjectType.AppInfo))
-                    objInfos.AddRange(GetEspecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.AppInfo, file.FileName));
+                    objInfos.AddRange(GetSpecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.AppInfo, file.FileName));
 				
                 if (file.Type.HasFlag(ObjectsArgs.ObjectType.Bookmark))
-                    objInfos.AddRange(GetEspecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Bookmark, file.FileName));
+                    objInfos.AddRange(GetSpecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Bookmark, file.FileName));
                 
                 if (file.Type.HasFlag(ObjectsArgs.ObjectType.TableAndField))
-                    objInfos.AddRange(GetEspecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.TableAndField, file.FileName));
+                    objInfos.AddRange(GetSpecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.TableAndField, file.FileName));
                 
                 if (file.Type.HasFlag(ObjectsArgs.ObjectType.ChartObject))
-                    objInfos.AddRange(GetEspecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.ChartObject, file.FileName));
+                    objInfos.AddRange(GetSpecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.ChartObject, file.FileName));
                 
                 if (file.Type.HasFlag(ObjectsArgs.ObjectType.Dimension))
-                    objInfos.AddRange(GetEspecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Dimension, file.FileName));
+                    objInfos.AddRange(GetSpecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Dimension, file.FileName));
                 
                 if (file.Type.HasFlag(ObjectsArgs.ObjectType.Measure))
-                    objInfos.AddRange(GetEspecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Measure, file.FileName));
+                    objInfos.AddRange(GetSpecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Measure, file.FileName));
                 
                 if (file.Type.HasFlag(ObjectsArgs.ObjectType.Visualization))
-                    objInfos.AddRange(GetEspecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Visualization, file.FileName));
+                    objInfos.AddRange(GetSpecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Visualization, file.FileName));
                 
                 if (file.Type.HasFlag(ObjectsArgs.ObjectType.Script))
-                    objInfos.AddRange(GetEspecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Script, file.FileName));
+                    objInfos.AddRange(GetSpecificObjectsFromFolder(folder, ObjectsArgs.ObjectType.Script, file.FileName));
             }
         }
         
         return objInfos;
     }
     
-    private List<BIObjectInfo> GetEspecificObjectsFromFolder(DirectoryInfo dir, ObjectsArgs.ObjectType type, string fileName)
+    private List<BIObjectInfo> GetSpecificObjectsFromFolder(DirectoryInfo dir, ObjectsArgs.ObjectType type, string fileName)
     {
         var root = Path.Combine(dir.FullName, fileName);
         var objInfos = new List<BIObjectInfo>();

@@ -41,7 +41,7 @@ public class ScheduleManager : BaseCommand<ScheduleManagerReturn, ScheduleManage
 
         return new ScheduleManagerReturn($"Schedule ({args.ScheduleId}) executed.")
         {
-            Results = returns.Select(i => (object) i).ToList()
+            Results = returns.Cast<object>().ToList()
         };
 
     }

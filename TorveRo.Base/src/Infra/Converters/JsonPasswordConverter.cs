@@ -32,8 +32,6 @@ public class JsonPasswordConverter : JsonConverter<string>
             return;
         }
 
-        string s = _crypt.Crypta(value);
-
-        writer.WriteStringValue(s);
+        writer.WriteStringValue(_crypt.Crypta(value));
     }
 }

@@ -30,14 +30,14 @@ namespace TorveRo.Base.Infra.Plugins
 
         public void LoadPlugins()
         {
-            foreach (var plugin in GetPluginConfigFiles())
+            foreach (var pluginConfigPath in GetPluginConfigFiles())
             {
-                var pluginConfigFile = JsonSerializer.Deserialize<JsonNode>(File.ReadAllText(plugin, _folders.Encoding), new JsonSerializerOptions
+                var pluginConfig = JsonSerializer.Deserialize<JsonNode>(File.ReadAllText(pluginConfigPath, _folders.Encoding), new JsonSerializerOptions
                 {
                     PropertyNameCaseInsensitive = false,
                 });
 
-                var pluginFile = Path.Combine(Path.GetDirectoryName(plugin), pluginConfigFile?["pluginFile"]?.GetValue<string>());
+                var pluginFile = Path.Combine(Path.GetDirectoryName(pluginConfigPath), pluginConfig?["pluginFile"]?.GetValue<string>());
 
                 if (File.Exists(pluginFile))
                 {
@@ -46,9 +46,9 @@ namespace TorveRo.Base.Infra.Plugins
                     {
                         continue;
                     }
-                    var plugin2 = PluginLoadedContext.Create(pluginFile, false);
-                    plugin2.LoadPlugin();
-                    _plugins.Add(plugin2);
+                    var pluginContext = PluginLoadedContext.Create(pluginFile, false);
+                    pluginContext.LoadPlugin();
+                    _plugins.Add(pluginContext);
                     _loadedAssemblies.Add(assemblyName.FullName);
                     continue;
                 }
@@ -100,8 +100,7 @@ namespace TorveRo.Base.Infra.Plugins
         public void LoadCommands()
         {
             List<Type> all_commands = new List<Type>();
-            IEnumerable<Type> types = FindCommands(AssemblyUtils.GetTorveRoAssembly().GetTypes());
-            all_commands.AddRange(types);
+            all_commands.AddRange(FindCommands(AssemblyUtils.GetTorveRoAssembly().GetTypes()));
 
             all_commands.AddRange(FindCommands(_plugins.SelectMany(i => i.GetExportedTypes())));
 

@@ -64,8 +64,8 @@ public class ShellController
     /// <exception cref="InvalidOperationException"></exception>
     public UserOptionReturn GetUserOptions(IEnumerable<string> args)
     {
-        var userOption = new List<UserOption>();
-        UserOption currenOption = null;
+        var userOptions = new List<UserOption>();
+        UserOption currentOption = null;
 
         foreach (var arg in args)
         {
@@ -75,7 +75,7 @@ public class ShellController
             var isAnOption = arg != null && arg.StartsWith("-") && _allIds.Exists(p => p == arg[1..]);
 
             //verify if the first parameter is a "fesher" command
-            if (currenOption == null &&
+            if (currentOption == null &&
                 !isAnOption) throw new ApplicationException("First argument needs to be a command. Plese use -help!");
 
             if (isAnOption)
@@ -85,22 +85,22 @@ public class ShellController
                 var currShellOption =
                     _options.Single(i => i.AllIds.Contains(arg[1..]));
 
-                currenOption = new UserOption(arg[1..], currShellOption);
+                currentOption = new UserOption(arg[1..], currShellOption);
 
-                userOption.Add(currenOption);
+                userOptions.Add(currentOption);
             }
             else
             {
-                if (currenOption == null) throw new InvalidOperationException("Current option cannot be null here!");
-                currenOption.AppendParameter(arg);
+                if (currentOption == null) throw new InvalidOperationException("Current option cannot be null here!");
+                currentOption.AppendParameter(arg);
             }
         }
 
         //Verify if is chain options
-        if (userOption.Count > 1)
+        if (userOptions.Count > 1)
         {
             //If there is any option that is not chainable...
-            if (userOption.Any(p => !p.ShellOption.CanBeChained))
+            if (userOptions.Any(p => !p.ShellOption.CanBeChained))
             {
                 throw new InvalidOperationException("Arguments has one or more commands that cannot be chained together.");
             }
@@ -108,19 +108,19 @@ public class ShellController
 
         return new UserOptionReturn
         {
-            SelectedOptions = userOption
+            SelectedOptions = userOptions
         };
     }
 
     public string[] ShowOptions(bool group)
     {
         var outPrint = new List<string>();
-        var distinct = _options.Select(p => p.Group).Distinct().ToArray();
+        var groups = _options.Select(p => p.Group).Distinct().ToArray();
 
         outPrint.Add(AppDescription);
         if (!group) outPrint.Add("");
 
-        foreach (var grupo in distinct)
+        foreach (var grupo in groups)
         {
             if (group)
             {
@@ -132,25 +132,25 @@ public class ShellController
             {
                 // The '\0' entries are the placeholder SecondaryIds given when a command has none.
                 // Removing them leaves just "-", which is then cleared below.
-                var secondo = "-" + string.Join(" ", item.SecondaryIds.Where(p1 => p1 is not '\0').OrderBy(p => p));
-                var commando = "-" + item.Id;
+                var secondaryIdsText = "-" + string.Join(" ", item.SecondaryIds.Where(p1 => p1 is not '\0').OrderBy(p => p));
+                var commandIdText = "-" + item.Id;
                 var description = item.Description;
 
-                if (secondo == "-")
+                if (secondaryIdsText == "-")
                 {
-                    secondo = "";
+                    secondaryIdsText = "";
                 }
 
-                if (!string.IsNullOrEmpty(secondo))
+                if (!string.IsNullOrEmpty(secondaryIdsText))
                 {
                     // When a secondary id is shown, the dash moves to it and the long id is
                     // printed without one.
-                    commando = commando[1..];
+                    commandIdText = commandIdText[1..];
                 }
 
                 // The column widths differ by one to keep descriptions aligned whether or not a
                 // secondary id is printed.
-                var prefix = string.IsNullOrEmpty(secondo) ? $" {secondo,-5} {commando,-19}" : $" {secondo,-6} {commando,-18}";
+                var prefix = string.IsNullOrEmpty(secondaryIdsText) ? $" {secondaryIdsText,-5} {commandIdText,-19}" : $" {secondaryIdsText,-6} {commandIdText,-18}";
                 var str = $"{prefix} {description,-30}";
                 outPrint.Add(str);
             }

@@ -21,21 +21,21 @@ namespace TorveRo.Web.Domain.ScheduleAggregate
 
             // Only the first result is read; a null or missing result list falls back to the
             // top-level response message as the error.
-            var response2 = response.Results?.First();
+            var firstResult = response.Results?.First();
 
-            if (response2 is null)
+            if (firstResult is null)
             {
                 return Result.Failure<ScheduleDto[]>(new Error(response.Message));
             }
 
-            if (!response2.Succces)
+            if (!firstResult.Succces)
             {
-                return Result.Failure<ScheduleDto[]>(new Error(response2.Return.LastErrorMessage));
+                return Result.Failure<ScheduleDto[]>(new Error(firstResult.Return.LastErrorMessage));
             }
 
             // The payload is cast to ListSchedulesReturn, so a different payload type throws here.
             // A null Disabled flag is reported as false.
-            return Result.Success(((ListSchedulesReturn)response2.Payload).Schedules.Select(i => new ScheduleDto(i.Id, i.Name, i.Description, i.StartDate, i.CronExpression, i.CommandLine, i.Disabled.GetValueOrDefault())).ToArray());
+            return Result.Success(((ListSchedulesReturn)firstResult.Payload).Schedules.Select(i => new ScheduleDto(i.Id, i.Name, i.Description, i.StartDate, i.CronExpression, i.CommandLine, i.Disabled.GetValueOrDefault())).ToArray());
         }
 
         public async Task<ResultValue<NewScheduleDto>> CreateSchedule(ScheduleArgs input)
@@ -60,20 +60,20 @@ namespace TorveRo.Web.Domain.ScheduleAggregate
 
             var response = await _facade.ExecuteCommand(command);
 
-            var response2 = response.Results?.First();
+            var firstResult = response.Results?.First();
 
-            if (response2 is null)
+            if (firstResult is null)
             {
                 return Result.Failure<NewScheduleDto>(new Error(response.Message));
             }
 
-            if(!response2.Succces)
+            if(!firstResult.Succces)
             {
-                return Result.Failure<NewScheduleDto>(new Error(response2.Return.LastErrorMessage));
+                return Result.Failure<NewScheduleDto>(new Error(firstResult.Return.LastErrorMessage));
             }
 
-            // The new schedule's Id is read from Return, not Payload, through an object cast.
-            return Result.Success(new NewScheduleDto(((ScheduleReturn)(object)response2.Return).Id));
+            // The new schedule's Id is read from Return, not Payload.
+            return Result.Success(new NewScheduleDto(((ScheduleReturn)firstResult.Return).Id));
         }
 
         public async Task<Result> DeleteSchedule(string id)
@@ -84,15 +84,15 @@ namespace TorveRo.Web.Domain.ScheduleAggregate
 
             var response = await _facade.ExecuteCommand(command);
 
-            var response2 = response.Results?.First();
+            var firstResult = response.Results?.First();
 
-            if (response2 == null)
+            if (firstResult == null)
             {
                 return Result.Failure(new Error(response.Message));
             }
 
             // A failed result reports the tool's last error message; success carries no value.
-            return response2.Succces ? Result.Success() : Result.Failure(new Error(response2.Return.LastErrorMessage));
+            return firstResult.Succces ? Result.Success() : Result.Failure(new Error(firstResult.Return.LastErrorMessage));
         }
 
         public async Task<ResultValue<ScheduleDto>> GetScheduleById(Guid id)
