@@ -30,8 +30,8 @@ public class AppField : GenericObject, IAppField
         StateEnumType.OPTION,
         StateEnumType.DESELECTED,
         StateEnumType.ALTERNATIVE,
-        StateEnumType.EXCL_SELECTED,
         StateEnumType.EXCLUDED,
+        StateEnumType.EXCL_SELECTED,
         StateEnumType.EXCL_LOCKED
     };
 
