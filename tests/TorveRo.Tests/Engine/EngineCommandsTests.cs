@@ -166,6 +166,9 @@ public class EngineCommandsTests : IAsyncLifetime
         _scope.Run<ObjectsReturn>("-o", Sales, "export", "ChartObject,Visualization,Dimension,Measure,Script", folder);
         Assert.Equal(App(Sales).Script, File.ReadAllText(Path.Combine(folder, Sales, "Script.txt")));
 
+        _scope.Run<ObjectsReturn>("-o", Stock, "import", "Script", folder);
+        Assert.Equal((App(Sales).Script, 0), (App(Stock).Script, App(Stock).Dimensions.Count));
+
         _scope.Run<ObjectsReturn>("-o", Stock, "import", "255", folder);
         var stock = App(Stock);
         Assert.Superset(new HashSet<string> { "sheet-overview", "chart-region", "kpi-count", "table-detail" }, stock.Objects.Select(i => i.Id).ToHashSet());
@@ -176,6 +179,7 @@ public class EngineCommandsTests : IAsyncLifetime
         Assert.Equal((0, 0), (App(Stock).Dimensions.Count, App(Stock).Measures.Count));
 
         Assert.IsType<DirectoryNotFoundException>(_scope.Run("-o", Stock, "import", "255", Path.Combine(_temp, "none")).LastError);
+        Assert.Equal("Error loading app nosuch", _scope.Run("-o", "nosuch", "list", "255").LastErrorMessage);
     }
 
     [Fact]

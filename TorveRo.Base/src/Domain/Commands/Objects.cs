@@ -23,11 +23,18 @@ public class Objects : BaseCommand<ObjectsReturn, ObjectsArgs>
         foreach (var app_or_folder in args.AppIds.Split(','))
         {
             IBIApp app = Runtime.Server.GetAppFromIdString(Runtime, app_or_folder);
+            if (app == null)
+            {
+                var message = $"Error loading app {app_or_folder}";
+                LastError = new Exception(message);
+                Runtime.Log.Info(message);
+                return null;
+            }
 
             // On import the objects come from the folder rather than the app, and the same folder
             // is re-read for every app in the list.
             var infos = args.Action == ObjectsArgs.ActionEnum.Import ?
-                GetObjectsFromFolder(args.Folder) :
+                GetObjectsFromFolder(args.Folder, args.Types) :
                 app.GetObjects(args.Types);
             
             // The returned list gathers the objects of every app in order, so it can hold the same
@@ -49,10 +56,10 @@ public class Objects : BaseCommand<ObjectsReturn, ObjectsArgs>
     }
 
     /// <summary>
-    /// Every subfolder of the given folder is scanned for each known file name. Files sitting
-    /// directly in the given folder are not read.
+    /// Every subfolder of the given folder is scanned for the file name of each selected type.
+    /// Files sitting directly in the given folder are not read.
     /// </summary>
-    private List<BIObjectInfo> GetObjectsFromFolder(string file_or_folder)
+    private List<BIObjectInfo> GetObjectsFromFolder(string file_or_folder, ObjectsArgs.ObjectType types)
     {
         var root_folder = new DirectoryInfo(file_or_folder);
         if (!root_folder.Exists)
@@ -67,7 +74,7 @@ public class Objects : BaseCommand<ObjectsReturn, ObjectsArgs>
         var objInfos = new List<BIObjectInfo>();
         foreach (var folder in folders)
         {
-            foreach (var file in all_files)
+            foreach (var file in all_files.Where(f => types.HasFlag(f.Type)))
             {
                 // Each file entry carries exactly one type, so only one of these checks matches
                 // per file. The checks stay separate so that an entry with combined flags would be
