@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using SelriTix.Engine;
@@ -9,10 +10,10 @@ namespace SelriTix.Client
     {
         private static readonly object ExtendedCurrentSelectionsLock = new object();
         /// <summary>
-        /// A single cached task is shared by every caller in the process, whatever app is passed.
-        /// It is volatile so the unlocked fast-path read sees the latest assignment.
+        /// One cached task per app, shared by every caller that passes that app; an entry goes
+        /// with its app. The table is thread-safe, so the unlocked fast-path read needs no lock.
         /// </summary>
-        private static volatile Task<IExtendedCurrentSelection> _extendedCurrentSelectionTask;
+        private static readonly ConditionalWeakTable<IApp, Task<IExtendedCurrentSelection>> ExtendedCurrentSelectionTasks = new();
 
         /// <summary>
         /// Returns the IExtendedCurrentSelection interface on the provided selection application.
@@ -29,20 +30,20 @@ namespace SelriTix.Client
         /// <param name="source">The source.</param>
         public static Task<IExtendedCurrentSelection> GetExtendedCurrentSelectionAsync(this IApp source)
         {
-            // This drops a cached task whose session has been disposed, so the next step builds a
-            // fresh object instead of handing back one bound to a dead session.
+            // This drops a cached task whose session has been disposed, or whose creation failed,
+            // so the next step builds a fresh object instead of handing back a dead one.
             lock (ExtendedCurrentSelectionsLock)
             {
                 //workaround, task seems not to be disposed with session
-                if (SessionIsDisposed(_extendedCurrentSelectionTask))
+                if (ExtendedCurrentSelectionTasks.TryGetValue(source, out var cachedTask) && SessionIsDisposed(cachedTask))
                 {
-                    _extendedCurrentSelectionTask = null;
+                    ExtendedCurrentSelectionTasks.Remove(source);
                 }
             }
 
-            if (_extendedCurrentSelectionTask != null)
+            if (ExtendedCurrentSelectionTasks.TryGetValue(source, out var extendedCurrentSelectionTask))
             {
-                return _extendedCurrentSelectionTask;
+                return extendedCurrentSelectionTask;
             }
 
             // This is a double-checked lock. Another thread may have filled the cache between the
@@ -50,9 +51,9 @@ namespace SelriTix.Client
             // created.
             lock (ExtendedCurrentSelectionsLock)
             {
-                if (_extendedCurrentSelectionTask != null)
+                if (ExtendedCurrentSelectionTasks.TryGetValue(source, out extendedCurrentSelectionTask))
                 {
-                    return _extendedCurrentSelectionTask;
+                    return extendedCurrentSelectionTask;
                 }
 
                 var properties = new ExtendedCurrentSelectionProperties
@@ -65,7 +66,7 @@ namespace SelriTix.Client
 
                 // The task is stored before it completes, so concurrent callers share one creation
                 // request rather than each creating a session object.
-                return _extendedCurrentSelectionTask =
+                extendedCurrentSelectionTask =
                     source.CreateGenericSessionObjectAsync(properties)
                         .ContinueWith<IExtendedCurrentSelection>(task =>
                         {
@@ -76,18 +77,26 @@ namespace SelriTix.Client
                             result.CurrentSelections = source.GetCurrentSelection();
                             return result;
                         });
+                ExtendedCurrentSelectionTasks.Add(source, extendedCurrentSelectionTask);
+                return extendedCurrentSelectionTask;
             }
         }
 
         /// <summary>
-        /// This returns true only for a completed task whose object throws ObjectDisposedException
-        /// when its session is read. A null or pending task counts as live.
+        /// This returns true for a faulted or cancelled task, and for a completed task whose object
+        /// throws ObjectDisposedException when its session is read. A null or pending task counts
+        /// as live.
         /// </summary>
         private static bool SessionIsDisposed(Task<IExtendedCurrentSelection> extendedCurrentSelectionTask)
         {
             if (extendedCurrentSelectionTask == null || !extendedCurrentSelectionTask.IsCompleted)
             {
                 return false;
+            }
+
+            if (!extendedCurrentSelectionTask.IsCompletedSuccessfully)
+            {
+                return true;
             }
 
             try

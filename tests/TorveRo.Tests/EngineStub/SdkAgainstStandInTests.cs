@@ -1,5 +1,6 @@
 using System.Text.Json.Nodes;
 using EngineStub;
+using SelriTix.Client;
 using SelriTix.Engine;
 using Xunit;
 
@@ -39,6 +40,16 @@ public class SdkAgainstStandInTests(StandInFixture stub) : IClassFixture<StandIn
 
         Assert.Equal("250", app.Evaluate("Sum([Amount])"));
         Assert.Equal("Apples, Plums", app.Evaluate("Concat(Distinct [Product], ', ')"));
+    }
+
+    [Fact]
+    public void GetExtendedCurrentSelection_tries_again_after_a_failed_creation()
+    {
+        using var app = stub.Direct().App(StandInFixture.Stock);
+
+        var first = Assert.ThrowsAny<Exception>(() => app.GetExtendedCurrentSelection());
+
+        Assert.Equal(first.GetType(), Assert.ThrowsAny<Exception>(() => app.GetExtendedCurrentSelection()).GetType());
     }
 
     [Fact]
