@@ -14,15 +14,15 @@ namespace SelriTix.Client
 	public partial class BookmarkProperties : GenericBookmarkProperties, IBookmarkProperties
 	{
 		/// <summary>
-		/// Each string default is a path such as "/sheetId" into the bookmark's own properties, not
-		/// a literal value. The metadata starts as an empty MetaAttributesDef.
+		/// Each string starts empty until a caller assigns it. The metadata starts as an empty
+		/// MetaAttributesDef.
 		/// </summary>
 		public BookmarkProperties()
 		{
             this.Set<MetaAttributesDef>("qMetaDef", new MetaAttributesDef());
-            this.Set<string>("sheetId", "/sheetId");
-            this.Set<string>("selectionFields", "/selectionFields");
-            this.Set<string>("creationDate", "/creationDate");
+            this.Set<string>("sheetId", "");
+            this.Set<string>("selectionFields", "");
+            this.Set<string>("creationDate", "");
 		}
 
         [JsonProperty("qMetaDef")]
@@ -41,7 +41,7 @@ namespace SelriTix.Client
 
 
         /// <summary>
-        /// The constructor sets this to the path "/sheetId" until a caller assigns a real value.
+        /// The constructor sets this to "" until a caller assigns a real value.
         /// </summary>
         [JsonProperty("sheetId")]
         public string SheetId

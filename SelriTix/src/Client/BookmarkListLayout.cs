@@ -232,8 +232,8 @@ namespace SelriTix.Client
         /// <summary>
         /// Each value is a path into one bookmark's properties that produces the field of the same
         /// name in BookmarkObjectView. For example "title" reads "/qMetaDef/title", the title
-        /// stored under qMetaDef. sheetId, selectionFields and creationDate use the same paths as
-        /// the BookmarkProperties defaults, so they line up.
+        /// stored under qMetaDef. sheetId, selectionFields and creationDate read the bookmark's
+        /// top-level properties of the same names.
         /// </summary>
         public BookmarkObjectViewDef()
         {
