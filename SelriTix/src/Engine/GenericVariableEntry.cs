@@ -3,21 +3,21 @@ using Newtonsoft.Json;
 namespace SelriTix.Engine
 {
     /// <summary>
-    /// One variable in an entry list: its numeric value, whether the load script created it, and
-    /// its properties.
+    /// One variable in an entry list: its value, whether the load script created it, and its
+    /// properties.
     /// </summary>
     [ValueClass]
     public class GenericVariableEntry : IGenericVariableEntry
     {
-        private double _value;
+        private string _value;
         private bool _isScriptCreated;
         private GenericVariableProperties _properties;
 
         /// <summary>
-        /// A plain double, so an entry carries only the number and not a text value.
+        /// A string, so an entry carries a text value as well as a number (as its text).
         /// </summary>
         [JsonProperty("qValue")]
-        public double Value
+        public string Value
         {
             get { return _value; }
             set { _value = value; }

@@ -3,13 +3,13 @@ using Newtonsoft.Json;
 namespace SelriTix.Engine
 {
     /// <summary>
-    /// Entry carries the numeric value alongside the full properties.
+    /// Entry carries the value, text or number, alongside the full properties.
     /// </summary>
     [ValueClass]
     public interface IGenericVariableEntry
     {
         [JsonProperty("qValue")]
-        double Value { get; set; }
+        string Value { get; set; }
 
         [JsonProperty("qIsScriptCreated")]
         bool IsScriptCreated { get; set; }

@@ -68,9 +68,9 @@ namespace SelriTix.JsonRpc
             // A null path becomes an empty string, so the token fallback below never sees null.
             this.ApplicationPath = path??string.Empty;
             
-            // The token always starts with "/"; with no token and no path it is just "/", and with
-            // path "app" it is "/app".
-            this.SessionToken = "/" + (token ?? this.ApplicationPath);
+            // The token is sent as given; with no token it is the path, so with no token and no
+            // path it is "", and with path "app" it is "app".
+            this.SessionToken = token ?? this.ApplicationPath;
         }
     }
 }

@@ -84,12 +84,21 @@ public class CoreTests
     {
         using var connection = Connection();
         var response = new Response(JObject.Parse(
-            "{\"jsonrpc\":\"2.0\",\"id\":3,\"result\":{\"qDocList\":[{\"qDocId\":\"a1\",\"qDocName\":\"Sales\",\"qLastReloadTime\":\"2026-01-01T00:00:00Z\"}],\"qInfo\":{\"qId\":\"x\"}}}"), connection);
+            "{\"jsonrpc\":\"2.0\",\"id\":3,\"result\":{\"qDocList\":[{\"qDocId\":\"a1\",\"qDocName\":\"Sales\",\"qLastReloadTime\":\"2026-01-01T00:00:00Z\"}],\"qInfo\":{\"qId\":\"x\"}," +
+            "\"qVariables\":{\"qId\":\"v\",\"qEntryList\":[{\"qValue\":\"Garvovex Ltd\"},{\"qValue\":2026}]}}}"), connection);
         var app = Assert.Single(response.Result<IEnumerable<AppIdentifier>>("qDocList"));
         Assert.Equal(("a1", "Sales"), (app.AppId, app.AppName));
         var info = response.Result<NxInfo>("qInfo");
         Assert.Same(connection, info.Session);
         Assert.Null(response.Result<NxInfo>("qAbsent"));
+        Assert.Equal(new[] { "Garvovex Ltd", "2026" }, response.Result<GenericVariableEntryList>("qVariables").EntryList.Select(i => i.Value));
+    }
+
+    [Fact]
+    public void Session_token_is_the_requested_token()
+    {
+        Assert.True(Guid.TryParse(Session.Random.SessionToken, out _));
+        Assert.Equal("app/my%20app/identity/bob", Session.WithApp("My App.qvf", "bob").SessionToken);
     }
 
     [Fact]
