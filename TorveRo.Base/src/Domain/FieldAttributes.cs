@@ -8,7 +8,7 @@ public class FieldAttributes
 
     public string FieldName { get; set; }
     public NameAttribute Name { get; set; }
-    public ListAttribute List { get; set; }
+    public List<ListAttribute> List { get; set; } = new();
     public EnumListAttribute? EnumList { get; set; }
     public ExtraInfoAttribute? ExtraInfo { get; set; }
 
@@ -33,15 +33,15 @@ public class FieldAttributes
 
             foreach (var attribute in prop.GetCustomAttributes(true))
             {
-                // Exact type comparison, so subclasses of these attributes are ignored. With
-                // repeated ListAttribute entries only the last one is kept.
+                // Exact type comparison, so subclasses of these attributes are ignored. Repeated
+                // ListAttribute entries are all kept, one per list item.
                 if (attribute.GetType() == typeof(NameAttribute))
                 {
                     propertyAttribute.Name = attribute as NameAttribute;
                 }
                 else if (attribute.GetType() == typeof(ListAttribute))
                 {
-                    propertyAttribute.List = attribute as ListAttribute;
+                    propertyAttribute.List.Add(attribute as ListAttribute);
                 }
                 else if (attribute.GetType() == typeof(EnumListAttribute))
                 {

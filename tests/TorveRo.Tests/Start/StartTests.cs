@@ -1,5 +1,6 @@
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
+using TorveRo.Base.Domain;
 using TorveRo.Base.Domain.Commands;
 using TorveRo.Base.Infra.Helpers;
 
@@ -132,6 +133,19 @@ public class StartTests
 
         var manager = scope.Runtime().Shell.GetUserOptions(new[] { "-schedulem", "DELETE", "abcd" }).SelectedOptions[0].MapTo<ScheduleManagerArgs>();
         Assert.Equal(ScheduleManagerArgs.ActionEnum.Delete, manager.Action);
+    }
+
+    [Fact]
+    public void Field_attributes_keep_every_list_item_of_a_field()
+    {
+        var field = Assert.Single(FieldAttributes.GetFieldAttributes(typeof(ListedArgs)));
+        Assert.Equal(new[] { "a", "b" }, field.List.Select(i => i.ListItem.Key).Order());
+    }
+
+    private class ListedArgs
+    {
+        [Name("Mode", "Mode to use")][List("a", "A")][List("b", "B")]
+        public string Mode { get; set; } = "";
     }
 
     [Fact]
