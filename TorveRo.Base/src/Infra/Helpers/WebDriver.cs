@@ -179,6 +179,8 @@ namespace TorveRo.Base.Infra.Helpers
                 };
 
                 process.Start();
+                // Read to the end so winget never blocks on a full output pipe.
+                process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
                 runtime.Log.Info("Local Chrome has been updated to the latest version.");
             }
