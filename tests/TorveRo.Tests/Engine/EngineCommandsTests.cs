@@ -146,6 +146,7 @@ public class EngineCommandsTests : IAsyncLifetime
 
         File.WriteAllText(file, new Crypt().Crypta("DROP TABLE Sales;"));
         Assert.Equal($"Reload of app {Sales} failed", _scope.Run("-script", Sales, "reload", file).LastErrorMessage);
+        Assert.Equal("Error loading app nosuch", _scope.Run("-script", "nosuch", "reload", file).LastErrorMessage);
     }
 
     [Fact]

@@ -25,6 +25,13 @@ public class Script : BaseCommand<ScriptReturn, ScriptArgs>
 
         // typical encrypted file is: <id>.qvs
         var app = this.Runtime.Server.GetAppFromIdString(this.Runtime, args.AppId);
+        if (app == null)
+        {
+            var message = $"Error loading app {args.AppId}";
+            LastError = new Exception(message);
+            Runtime.Log.Info(message);
+            return null;
+        }
         string scriptFile = args.File;
         var appid = app.Info.Id;
         // With no file given, the name comes from the app id: in desktop mode the last path
